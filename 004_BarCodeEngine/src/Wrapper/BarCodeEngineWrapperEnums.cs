@@ -138,6 +138,7 @@ namespace BarCodeEngine.Wrapper
         /// <summary>
         /// of_EndOfGraphicOutFormats equals the count of real formats, here 7.
         /// </summary>
+        of_AutoDetect = -2,
         of_Unknown = -1,
         of_BMP, //= 0,
         of_PNG,

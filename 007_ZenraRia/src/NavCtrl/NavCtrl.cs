@@ -580,7 +580,7 @@ using System.Drawing.Drawing2D;
             // 
             // tmpPage
             // 
-            this.tmpPage.Border_Side = ZenraRia.NavCtrl.EnumBorderSide.All;
+            this.tmpPage.Border_Side = EnumBorderSide.All;
             this.tmpPage.BtnText = "gradientCtrl";
             this.tmpPage.Dock = System.Windows.Forms.DockStyle.Top;
             this.tmpPage.Gradien_Mode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -596,7 +596,7 @@ using System.Drawing.Drawing2D;
             // 
             // navHeader
             // 
-            this.navHeader.Border_Side = ZenraRia.NavCtrl.EnumBorderSide.All;
+            this.navHeader.Border_Side = EnumBorderSide.All;
             this.navHeader.BtnText = "Header";
             this.navHeader.Dock = System.Windows.Forms.DockStyle.Top;
             this.navHeader.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
