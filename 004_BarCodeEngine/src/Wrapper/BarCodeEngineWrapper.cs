@@ -866,17 +866,12 @@ namespace BarCodeEngine.Wrapper
 					for (int i = 0; i < text.Length; i++)
 					{
 						Byte[] arr = System.Text.UTF8Encoding.UTF8.GetBytes(string.Format("{0}", text[i]));
-						for (int j = 0; j < arr.Length; j++)
+						// Output is limited to 14180 bytes of m_szText. Each character is
+						// UTF-8 encoded on its own, so for example "é" takes two bytes.
+						for (int j = 0; j < arr.Length && len < 14180; j++)
 						{
 							mbcp.m_szText[len] = arr[j];
 							len++;
-							// Output is limited to 14180 bytes of m_szText. Each character is
-							// UTF-8 encoded on its own, so for example "é" takes two bytes.
-							if (len > 14180)
-							{
-								len = 14180;
-								break;
-							}
 						}
 					}
 					mbcp.m_nTextLength = len;
@@ -888,21 +883,16 @@ namespace BarCodeEngine.Wrapper
 					for (int i = 0; i < text.Length; i++)
 					{
 						Byte[] arr = System.Text.UTF8Encoding.UTF8.GetBytes(string.Format("{0}", text[i]));
-						for (int j = 0; j < arr.Length; j++)
+						for (int j = 0; j < arr.Length && len < 14180; j++)
 						{
 							// QR Code, Swiss QR Code and Grid Matrix store every UTF-8 byte as a
 							// 16-bit big-endian unit, a 0x00 byte then the value, so the length
 							// counts two bytes per input byte. Example: "AB" becomes 00 41 00 42
 							// with m_nTextLength 4, which GetEncodingText decodes back to "AB"
-							// with BigEndianUnicode.
+							// from the low bytes.
 							mbcp.m_szText[len] = 0x00;
 							mbcp.m_szText[len + 1] = arr[j];
 							len += 2;
-							if (len > 14180)
-							{
-								len = 14180;
-								break;
-							}
 						}
 					}
 					mbcp.m_nTextLength = len;
@@ -940,7 +930,8 @@ namespace BarCodeEngine.Wrapper
 			}
 			// The decoding per ID follows the byte layout written into m_szText, and m_nTextLength
 			// bounds how many bytes are read. OCE reads the ANSI code page, QR Code, Swiss QR Code
-			// and Grid Matrix read 16-bit big-endian units, and every other type reads UTF-8.
+			// and Grid Matrix read the UTF-8 byte in each 16-bit unit, and every other type reads
+			// UTF-8.
 			switch (bcd.mbcp.m_nBarCodeID)
 			{
 				case eBarCodeIDs.bid_OCE:
@@ -948,7 +939,9 @@ namespace BarCodeEngine.Wrapper
 				case eBarCodeIDs.bid_QRCode:
 				case eBarCodeIDs.bid_SwissQRCode:
 				case eBarCodeIDs.bid_GridMatrix:
-					return System.Text.Encoding.BigEndianUnicode.GetString(bcd.mbcp.m_szText, 0, bcd.mbcp.m_nTextLength);
+					byte[] units = bcd.mbcp.m_szText, utf8 = new byte[bcd.mbcp.m_nTextLength / 2];
+					for (int i = 0; i < utf8.Length; i++) utf8[i] = units[2 * i + 1];
+					return System.Text.UTF8Encoding.UTF8.GetString(utf8);
 				default:
 					return System.Text.UTF8Encoding.UTF8.GetString(bcd.mbcp.m_szText, 0, bcd.mbcp.m_nTextLength);
 			}
