@@ -17,7 +17,7 @@ namespace ZenraRia
 		public event AfterSortEventHandler AfterSortEvent;
 
 		private ListViewColumnSorter lvwColumnSorter;
-		private System.Windows.Forms.HorizontalAlignment sortedColumnAlignment;
+		private System.Windows.Forms.HorizontalAlignment? sortedColumnAlignment;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -103,9 +103,10 @@ namespace ZenraRia
 
 				// Remove the header image of the previously sorted column
 				RemoveHeaderImage(this.Columns[lvwColumnSorter.SortColumn]);
-				// Restores the alignment saved when this column became the sort column; changing
-				// the header format can reset it, so it is put back before the column is released.
-				this.Columns[lvwColumnSorter.SortColumn].TextAlign = sortedColumnAlignment;
+				// Restores the alignment saved when this column became the sort column (column 0,
+				// sorted first, saved none); changing the header format can reset it, so it is put
+				// back before the column is released.
+				this.Columns[lvwColumnSorter.SortColumn].TextAlign = sortedColumnAlignment ?? this.Columns[lvwColumnSorter.SortColumn].TextAlign;
 				
 				// Set the new one
 				lvwColumnSorter.SortColumn = e.Column;

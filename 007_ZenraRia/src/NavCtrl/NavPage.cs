@@ -184,7 +184,7 @@ namespace ZenraRia.NavCtrl
             {
                 // The control takes ownership of the image: the previous one is disposed when
                 // replaced, so callers must not keep using an image they have swapped out.
-                if (imgPage != null) imgPage.Dispose();
+                if (imgPage != null && imgPage != value) imgPage.Dispose();
                 imgPage = value;
                 this.Invalidate();
             }

@@ -133,7 +133,7 @@ namespace ZenraRia.Popup
 			// LinePickerItem
 			// 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.DoubleBuffered = true;
 			this.Name = "LinePickerItem";
 			this.Size = new System.Drawing.Size(140, 22);

@@ -94,7 +94,7 @@ namespace ZenraRia.Popup
 			// LinePicker
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.Controls.Add(this.linePickerItem6);
 			this.Controls.Add(this.linePickerItem5);

@@ -15,8 +15,11 @@ namespace ZenraRia.Popup
                 
                 if (!(_content == null)) 
                 {
-                    _content.Dispose();
+                    // Cleared first: disposing the content raises its Disposed handler, which
+                    // disposes this popup only while _content is still set.
+                    System.Windows.Forms.Control content = _content;
                     _content = null;
+                    content.Dispose();
                 }
             }
 

@@ -39,7 +39,8 @@ namespace ZenraRia.Popup
             // shows.
             content.Disposed += delegate(Object sender, EventArgs e) 
             {
-                this.Dispose();
+                if (_content != null)
+                    this.Dispose();
             };
         }
 
