@@ -9,6 +9,7 @@ using BarCodeEngine.Designer.Events;
 using BarCodeEngine.Designer.Properties;
 using BarCodeEngine.Designer.Utils;
 using BarCodeEngine.Wrapper;
+using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using FastColoredTextBoxNS;
 
@@ -200,15 +201,15 @@ namespace BarCodeEngine.Designer
             // Any other indicator value leaves the checkbox as it was.
             switch (info.m_nCheckSumIndicator)
             {
-                case eCheckSumIndicator.BCI_OPTIONAL:
+                case eCheckSumIndicator.ci_MayHave:
                     chkAddCheckSum.Checked = false;
                     chkAddCheckSum.Enabled = true;
                     break;
-                case eCheckSumIndicator.BCI_ALWAYS:
+                case eCheckSumIndicator.ci_MustHave:
                     chkAddCheckSum.Checked = true;
                     chkAddCheckSum.Enabled = false;
                     break;
-                case eCheckSumIndicator.BCI_NO_CHECKSUM:
+                case eCheckSumIndicator.ci_NoCheckSum:
                     chkAddCheckSum.Checked = false;
                     chkAddCheckSum.Enabled = false;
                     break;
@@ -260,7 +261,7 @@ namespace BarCodeEngine.Designer
             {
                 try
                 {
-                    barCodeImage = Globals.bce.CreateBarCodeImage(ref Globals.bcd, eBCE_GraphicOutFormats.BCE_IMAGE_BITMAP, false);
+                    barCodeImage = Globals.bce.CreateBarCodeImage(ref Globals.bcd, eBCE_GraphicOutFormats.of_BMP, false);
                 }
                 catch (OutOfMemoryException ofex)
                 {
@@ -316,7 +317,7 @@ namespace BarCodeEngine.Designer
 
         private void ShowBceError()
         {
-            if (Globals.bce.GetLastError() == eBCE_ErrorCodes.BCE_OK)
+            if (Globals.bce.GetLastError() == eBCE_ErrorCodes.erc_OK)
             {
                 lblError.Text = "";
             }
@@ -354,26 +355,26 @@ namespace BarCodeEngine.Designer
 
             switch (barCode.m_nBarCodeType)
             {
-                case eBarCodeTypes.BCT_2W:
+                case eBarCodeTypes.bct_2W:
                     activeTabs.Add(tab2W);
                     activeTabs.Add(tabHRT);
                     uc2W1.LoadData(barCode);
                     ucHRT1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_4W:
+                case eBarCodeTypes.bct_4W:
                     activeTabs.Add(tab4W);
                     activeTabs.Add(tabHRT);
                     uc4W1.LoadData(barCode);
                     ucHRT1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_PDF417:
+                case eBarCodeTypes.bct_PDF:
                     activeTabs.Add(tabPDF417);
                     ucPDF4171.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_4S:
+                case eBarCodeTypes.bct_4S:
                     // This one 4S ID uses its own options tab instead of the shared 4S tab.
                     if ((int)barCode.m_nBarCodeID == 304)
                     {
@@ -387,59 +388,59 @@ namespace BarCodeEngine.Designer
                     }
                     break;
 
-                case eBarCodeTypes.BCT_DATAMATRIX:
+                case eBarCodeTypes.bct_DM:
                     activeTabs.Add(tabDataMatrix);
                     ucDM1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_MAXICODE:
+                case eBarCodeTypes.bct_MX:
                     activeTabs.Add(tabMaxiCode);
                     ucMX1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_POSTNET:
+                case eBarCodeTypes.bct_PN:
                     activeTabs.Add(tabPN);
                     usPN1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_FIM:
+                case eBarCodeTypes.bct_FIM:
                     activeTabs.Add(tabFIM);
                     ucFIM1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_AZTEC:
+                case eBarCodeTypes.bct_Aztec:
                     activeTabs.Add(tabAZ);
                     ucAZ1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_QR:
+                case eBarCodeTypes.bct_QR:
                     activeTabs.Add(tabQRCode);
                     ucQR1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_49:
+                case eBarCodeTypes.bct_49:
                     activeTabs.Add(tabCode49);
                     uc491.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_AZTECM:
+                case eBarCodeTypes.bct_AZM:
                     activeTabs.Add(tabAZM);
                     activeTabs.Add(tabTextHybrid);
                     ucAZM1.LoadData(barCode);
                     break;
-                case eBarCodeTypes.BCT_CC_AB:
+                case eBarCodeTypes.bct_CC:
                     activeTabs.Add(tabCC);
                     ucCC1.LoadData(barCode);
                     break;
-                case eBarCodeTypes.BCT_CC_C:
+                case eBarCodeTypes.bct_C1:
                     activeTabs.Add(tabC1);
                     ucC11.LoadData(barCode);
                     break;
-                case eBarCodeTypes.BCT_CC_25:
+                case eBarCodeTypes.bct_SC:
                     activeTabs.Add(tabSC);
                     ucSC1.LoadData(barCode);
                     break;
-                case eBarCodeTypes.BCT_RSS:
+                case eBarCodeTypes.bct_RSS:
                     activeTabs.Add(tabRSS);
                     activeTabs.Add(tabHRT);
                     activeTabs.Add(tabTextHybrid);
@@ -447,27 +448,27 @@ namespace BarCodeEngine.Designer
                     ucRSS1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_16K:
+                case eBarCodeTypes.bct_16K:
                     activeTabs.Add(tab16K);
                     uc16K1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_CODABLOCK_F:
+                case eBarCodeTypes.bct_CBF:
                     activeTabs.Add(tabCBF);
                     ucCBF1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_DATAMATRIX_STRUCTURED:
+                case eBarCodeTypes.bct_DA:
                     activeTabs.Add(tabDA);
                     ucDA1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_MICROPDF417:
+                case eBarCodeTypes.bct_MPDF:
                     activeTabs.Add(tabMPDF);
                     ucMPDF1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_EAN_UCC_COMPOSITE:
+                case eBarCodeTypes.bct_EAN_UCC:
                     activeTabs.Add(tabEANUCC);
                     activeTabs.Add(tabHRT);
                     activeTabs.Add(tabTextHybrid);
@@ -475,7 +476,7 @@ namespace BarCodeEngine.Designer
                     ucEANUCC1.LoadData(barCode);
                     break;
 
-                case eBarCodeTypes.BCT_GRID_MATRIX:
+                case eBarCodeTypes.bct_GM:
                     activeTabs.Add(tabGM);
                     ucGM1.LoadData(barCode);
                     break;
@@ -547,7 +548,7 @@ namespace BarCodeEngine.Designer
             for (int i = 0; i < Globals.NumberOfBarCodes; i++)
             {
                 bool valid = false;
-                var info = Globals.bce.GetBarCodeInfo(i, ref valid);
+                var info = Globals.bce.GetBarCodeInfo(i, out valid);
                 var item = new { BarCodeInfo = info, BarCodeName = info.m_szBarCodeName };
                 barcodes.Add(info.m_szBarCodeName, item);
             }

@@ -150,6 +150,18 @@ namespace BarCodeEngine.Wrapper
         of_EndOfGraphicOutFormats  
     };
 
+    //## eBIOptions
+    /// <summary>
+    /// Bits of BARCODEINFO.m_nOptions read by the designer. The designer also copies that word
+    /// into BC_PARAMETERS.m_nOptions (ucDM), so these take bits that the BC_ and BCO_ flags of
+    /// BarCodeEngineWrapper and eOptions leave free.
+    /// </summary>
+    public enum eBIOptions
+    {
+        BI_INCLUDE_CHECK_SUM = 0x00800000,
+        BI_EXTENDED_EAN_UCC128_FUNC1 = 0x01000000
+    };
+
     //## eBarCodeIDs
     public enum eBarCodeIDs
     {
@@ -198,6 +210,12 @@ namespace BarCodeEngine.Wrapper
         bid_USPSZebra,
         bid_OMR_OCE,            //= 35
         bid_OMR_BIT,
+        /// <summary>
+        /// Two-width IDs the designer names (uc2W) that the engine table above lacks; both
+        /// show the BarX editor.
+        /// </summary>
+        bid_2W_Code128A = 37,
+        bid_2W_GS1128 = 38,
 
         /* Barcodes with 4 bar width values */
         bid_Code93 = 100,
@@ -238,10 +256,20 @@ namespace BarCodeEngine.Wrapper
         bid_128EANSSCC,
         bid_CAB128,
         bid_PharmacodeOneTrack, //= 136
+        /// <summary>
+        /// Four-width IDs the designer's text panel (ucHRT) names; the engine table above
+        /// lacks them.
+        /// </summary>
+        bid_iCode = 137,
+        bid_Pharmacode2 = 138,
+        bid_PharmacodeTwoTrack = 139,
+        bid_PharmacodeTwoTrackInverse = 140,
+        bid_iCodeTriopticCode = 141,
 
         /* Barcodes with universal attribute */
         bid_PDF = 200,
         bid_PDF_HPM,
+        bid_PDFTruncated = 202,
 
         bid_MPDF = 250,
 
@@ -263,6 +291,18 @@ namespace BarCodeEngine.Wrapper
 
         bid_4SSinga_HPM = 360,
 
+        /// <summary>
+        /// Four-state IDs the designer names (uc4S). They are numbered in the order listed, so
+        /// 18M to 19S form one range (the HP-mode IDs, with 22T).
+        /// </summary>
+        bid_4S_15M = 370,
+        bid_4S_18M = 371,
+        bid_4S_18S = 372,
+        bid_4S_19M = 373,
+        bid_4S_19S = 374,
+        bid_4S_22T = 375,
+        bid_4S_30 = 376,
+
         bid_DM = 400,
         bid_CMDM = 401,
         bid_DMOL = 402,
@@ -282,11 +322,14 @@ namespace BarCodeEngine.Wrapper
 
         bid_Aztec = 750,
         bid_AztecMesas,
+        bid_AztecRuneCode = 752,
         /// <summary>
         /// Explicit 760, the next free base after bid_AztecMesas (751).
         /// </summary>
         bid_QRCode = 760,       //= 760
         bid_SwissQRCode = 761,
+        bid_MicroQRCode = 762,
+        bid_RectMicroQRCode = 763,
         bid_Code49 =   770,
 
         bid_ChanelCode = 780,
@@ -297,6 +340,7 @@ namespace BarCodeEngine.Wrapper
         bid_EAN_UCC = 811,
 
         bid_CodablockF = 820,
+        bid_CompactCodablockF = 821,
         bid_DotCodeA = 830,
         bid_Code16K = 840,
         bid_GridMatrix = 841,
@@ -391,6 +435,16 @@ namespace BarCodeEngine.Wrapper
         ot_OceLED300dpi,
         ot_OceLED600dpi,
         ot_OceLaser240dpi
+    };
+
+    //## eOptions
+    /// <summary>
+    /// A bit of BC_PARAMETERS.m_nOptions beside the BC_ and BCO_ flags of BarCodeEngineWrapper,
+    /// on the first bit they leave free.
+    /// </summary>
+    public enum eOptions
+    {
+        eNoCheckSumAccompaniment = 0x00400000
     };
 
     //## eSuperCodeECMeasure

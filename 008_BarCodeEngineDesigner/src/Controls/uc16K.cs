@@ -35,13 +35,13 @@ namespace BarCodeEngine.Designer.Controls
         {
             this.bi = bi;
             // Other barcode types leave the editors and lbcd untouched.
-            if (bi.m_nBarCodeType == eBarCodeTypes.eBC16K)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_16K)
             {
                 lbcd = Globals.bcd.m_16k;
                 txtModuleWidth.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 // One value serves as both minimum and spin step, so values move in steps of it.
-                decimal min = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.empixel);
+                decimal min = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_DOTS);
                 txtModuleWidth.Properties.MinValue = min;
                 txtModuleWidth.Properties.Increment = min;
                 txtModuleHeight.Properties.MinValue = min;
@@ -96,7 +96,7 @@ namespace BarCodeEngine.Designer.Controls
         private void btnDefault_Click(object sender, EventArgs e)
         {
             // This local shadows the field; the field is reached through this.lbcd.
-            BARCODEDATA lbcd = new BARCODEDATA(eBarCodeTypes.eBCUnknown);
+            BARCODEDATA lbcd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
 
             // On failure nothing changes and the current values stay.
             if (!Globals.bce.GetDefaultParameters(ref lbcd, this.bi.m_nBarCodeID))

@@ -36,7 +36,7 @@ namespace BarCodeEngine.Designer.Controls
             this.bi = bi;
                 // not all controls have access to this parameter, so keep track of it for the whole class
 
-            if (bi.m_nBarCodeType == Wrapper.eBarCodeTypes.eBT_1D)
+            if (bi.m_nBarCodeType == Wrapper.eBarCodeTypes.bct_2W)
             {
                 // get shortcut to the 2W data structure
                 lbcd = Globals.bcd.m_2w;
@@ -58,7 +58,7 @@ namespace BarCodeEngine.Designer.Controls
 
                 // all data is in inches, so max. resolution should be better of inch
                 Decimal increment = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution,
-                                                                 Wrapper.eMeasureTypes.MT_in);
+                                                                 Wrapper.eMeasureTypes.mt_INCHES);
                 // txtBarX is left out here, so it keeps the range set per barcode ID in
                 // BindValuesToControls.
                 txtBar1.Properties.MinValue = increment;
@@ -145,7 +145,7 @@ namespace BarCodeEngine.Designer.Controls
             // 10.0.
             switch (Globals.bcd.mbcp.m_nBarCodeID)
             {
-                case Wrapper.eBarCodeIDs.BCI_2W_CODE128A:
+                case Wrapper.eBarCodeIDs.bid_2W_Code128A:
                     {
                         // show the barx as well
                         txtBarX.Properties.MinValue = 10.0M/10;
@@ -154,7 +154,7 @@ namespace BarCodeEngine.Designer.Controls
                         lblBarX.Visible = txtBarX.Visible = true;
                         break;
                     }
-                case Wrapper.eBarCodeIDs.BCI_2W_GS1128:
+                case Wrapper.eBarCodeIDs.bid_2W_GS1128:
                     {
                         // show the barx as well
                         txtBarX.Properties.MinValue = 10.0M/10;
@@ -340,7 +340,7 @@ namespace BarCodeEngine.Designer.Controls
         private void btnDefault_Click(object sender, EventArgs e)
         {
             // create a temporary narcode object
-            var lbcd = new Wrapper.BARCODEDATA(Wrapper.eBarCodeTypes.BT_NONE);
+            var lbcd = new Wrapper.BARCODEDATA(Wrapper.eBarCodeTypes.bct_Unknown);
 
             // get default barcode attributes
             if (!Globals.bce.GetDefaultParameters(ref lbcd, bi.m_nBarCodeID))

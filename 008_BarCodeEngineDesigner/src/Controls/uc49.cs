@@ -34,7 +34,7 @@ namespace BarCodeEngine.Designer.Controls
         {
             this.bi = bi;
             // For any other barcode type the controls keep their previous settings.
-            if (bi.m_nBarCodeType == eBarCodeTypes.eBCT_49)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_49)
             {
                 // Edits stay in lbcd and reach Globals.bcd.m_49 only when ApplyChanges assigns it
                 // back.
@@ -43,7 +43,7 @@ namespace BarCodeEngine.Designer.Controls
                 this.txtModuleWidth.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 // The step is the minimum increment in dots at the printer resolution, and it
                 // replaces the designer's minimum and increment for both editors.
-                decimal inc = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.eMT_Dots);
+                decimal inc = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_DOTS);
                 this.txtModuleWidth.Properties.MinValue = inc;
                 this.txtModuleWidth.Properties.Increment = inc;
 
@@ -88,7 +88,7 @@ namespace BarCodeEngine.Designer.Controls
 
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            BARCODEDATA data = new BARCODEDATA(eBarCodeTypes.eBCT_UnkonwnBarCode);
+            BARCODEDATA data = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
             bool b = Globals.bce.GetDefaultParameters(ref data, bi.m_nBarCodeID);
             // On failure lbcd and the controls stay unchanged.
             if (!b)

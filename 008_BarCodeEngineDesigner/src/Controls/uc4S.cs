@@ -16,29 +16,29 @@ namespace BarCodeEngine.Designer.Controls
         /// </summary>
         static Dictionary<string, eFCC> fcc = new Dictionary<string, eFCC>
         {
-            { "FCC 11", eFCC.FCC_11 },
-            { "FCC 45", eFCC.FCC_45 },
-            { "FCC 59", eFCC.FCC_59 },
-            { "FCC 62", eFCC.FCC_62 },
-            { PResources.No, eFCC.NONE }
+            { "FCC 11", eFCC.fcc_11 },
+            { "FCC 45", eFCC.fcc_45 },
+            { "FCC 59", eFCC.fcc_59 },
+            { "FCC 62", eFCC.fcc_62 },
+            { PResources.No, eFCC.fcc_No }
         };
 
         static Dictionary<string, eEncodingTable> encodingTable = new Dictionary<string, eEncodingTable>
         {
-            { "C (0)", eEncodingTable.C },
-            { "N (1)", eEncodingTable.N },
-            { PResources.No, eEncodingTable.NONE }
+            { "C (0)", eEncodingTable.ec_C },
+            { "N (1)", eEncodingTable.ec_N },
+            { PResources.No, eEncodingTable.ec_No }
         };
 
         /// <summary>
-        /// Used only for BC_4S_13. Each caption pairs a letter with the other digit, but the stored
-        /// value is still the enum, so switching between the two lists never changes lbcd.
+        /// Used only for bid_4SAustralian. Each caption pairs a letter with the other digit, but the
+        /// stored value is still the enum, so switching between the two lists never changes lbcd.
         /// </summary>
         static Dictionary<string, eEncodingTable> encodingTableInv = new Dictionary<string, eEncodingTable>
         {
-            { "C (1)", eEncodingTable.N },
-            { "N (0)", eEncodingTable.C },
-            { PResources.No, eEncodingTable.NONE }
+            { "C (1)", eEncodingTable.ec_N },
+            { "N (0)", eEncodingTable.ec_C },
+            { PResources.No, eEncodingTable.ec_No }
         };
 
         private BARCODEINFO bi;
@@ -56,7 +56,7 @@ namespace BarCodeEngine.Designer.Controls
             this.bi = bi;
 
             // For other barcode types the panel and lbcd are left as they were.
-            if (bi.m_nBarCodeType == eBarCodeTypes.FINANCIAL)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_4S)
             {
                 // The data source and the limits are set before BindValuesToControls assigns
                 // values. This lets the lookups resolve their captions and makes the spins use
@@ -76,7 +76,7 @@ namespace BarCodeEngine.Designer.Controls
             txtTrackHeight.Value = Convert.ToDecimal(lbcd.m_nTrackHeight);
             leFCC.EditValue = lbcd.m_nFCC;
 
-            if (bi.m_nBarCodeID != eBarCodeIDs.BC_4S_13)
+            if (bi.m_nBarCodeID != eBarCodeIDs.bid_4SAustralian)
             {
                 LoadEncodingTable();
             }
@@ -99,10 +99,10 @@ namespace BarCodeEngine.Designer.Controls
         {
             bool enable = true;
             // Reads the variant from Globals.bcd.mbcp, not from bi. The range test relies on the
-            // enum order from BC_4S_18M to BC_4S_19S.
+            // enum order from bid_4S_18M to bid_4S_19S.
             eBarCodeIDs id = Globals.bcd.mbcp.m_nBarCodeID;
 
-            if ((id >= eBarCodeIDs.BC_4S_18M && id <= eBarCodeIDs.BC_4S_19S) || id == eBarCodeIDs.BC_4S_22T)
+            if ((id >= eBarCodeIDs.bid_4S_18M && id <= eBarCodeIDs.bid_4S_19S) || id == eBarCodeIDs.bid_4S_22T)
             {
                 enable = false;
             }
@@ -117,13 +117,13 @@ namespace BarCodeEngine.Designer.Controls
         {
             switch(bi.m_nBarCodeID)
             {
-                case eBarCodeIDs.BC_4S_13:
-                case eBarCodeIDs.BC_4S_15M:
-                case eBarCodeIDs.BC_4S_18M:
-                case eBarCodeIDs.BC_4S_18S:
-                case eBarCodeIDs.BC_4S_19M:
-                case eBarCodeIDs.BC_4S_19S:
-                case eBarCodeIDs.BC_4S_22T:
+                case eBarCodeIDs.bid_4SAustralian:
+                case eBarCodeIDs.bid_4S_15M:
+                case eBarCodeIDs.bid_4S_18M:
+                case eBarCodeIDs.bid_4S_18S:
+                case eBarCodeIDs.bid_4S_19M:
+                case eBarCodeIDs.bid_4S_19S:
+                case eBarCodeIDs.bid_4S_22T:
                     txtAscDesc.Properties.MinValue = 160;
                     txtAscDesc.Properties.MaxValue = 210;
                     txtBarPitch.Properties.MinValue = 22;
@@ -133,7 +133,7 @@ namespace BarCodeEngine.Designer.Controls
                     txtBarWidth.Properties.MinValue = 40;
                     txtBarWidth.Properties.MaxValue = 60;
                     break;
-                case eBarCodeIDs.BC_4S_30:
+                case eBarCodeIDs.bid_4S_30:
                     txtAscDesc.Properties.MinValue = 100;
                     txtAscDesc.Properties.MaxValue = 216;
                     txtBarPitch.Properties.MinValue = 20;
@@ -158,13 +158,13 @@ namespace BarCodeEngine.Designer.Controls
 
         private void EnableFCC_EC()
         {
-            bool enable = bi.m_nBarCodeID == eBarCodeIDs.BC_4S_13;
+            bool enable = bi.m_nBarCodeID == eBarCodeIDs.bid_4SAustralian;
 
             leFCC.Enabled = enable;
 
-            // Uses the loaded table, not the current selection. Picking NONE disables the lookup
+            // Uses the loaded table, not the current selection. Picking ec_No disables the lookup
             // only after the next bind.
-            enable |= (lbcd.m_nEncodingTable != eEncodingTable.NONE);
+            enable |= (lbcd.m_nEncodingTable != eEncodingTable.ec_No);
 
             leEncodingTable.Enabled = enable;
         }
@@ -220,7 +220,7 @@ namespace BarCodeEngine.Designer.Controls
 
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            BARCODEDATA barCodeData = new BARCODEDATA(eBarCodeTypes.NONE);
+            BARCODEDATA barCodeData = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
             // On failure lbcd stays unchanged and nothing is applied.
             if (!Globals.bce.GetDefaultParameters(ref barCodeData, bi.m_nBarCodeID))
             {

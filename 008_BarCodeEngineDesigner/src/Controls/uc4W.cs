@@ -61,7 +61,7 @@ namespace BarCodeEngine.Designer.Controls
             // barcode ID.
             this.bi = bi;
 
-            if (bi.m_nBarCodeType == eBarCodeTypes.BT_4W)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_4W)
             {
                 this.lbcd = Globals.bcd.m_4w;
 
@@ -77,7 +77,7 @@ namespace BarCodeEngine.Designer.Controls
 
                 // One step, computed in twips from the printer resolution, is also the minimum, so
                 // no width or height can be set below one step.
-                decimal increment = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.MS_TWIP);
+                decimal increment = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_TWIPS);
 
                 txtBar1.Properties.MinValue = increment;
                 txtBar1.Properties.Increment = increment;

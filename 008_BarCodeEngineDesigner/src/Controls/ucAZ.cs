@@ -24,14 +24,14 @@ namespace BarCodeEngine.Designer.Controls {
     public void LoadData(BARCODEINFO bi) {
       this.bi = bi;
       // Only Aztec codes load; for other types lbcd and the controls stay as they were.
-      if(bi.m_nBarCodeType == BarCodeEngine.Wrapper.eBarCodeTypes.AztecCode) {
+      if(bi.m_nBarCodeType == BarCodeEngine.Wrapper.eBarCodeTypes.bct_Aztec) {
         lbcd = Globals.bcd.m_az;
 
         //manage module size textbox according to FPR and precision
-        txtModuleSize.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.Millimeters);
+        txtModuleSize.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.mt_MM);
         // Spin minimum and step follow the smallest millimetre increment at the printer
         // resolution, so the value cannot drop below one step.
-        var minIncre = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.Millimeters);
+        var minIncre = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MM);
         txtModuleSize.Properties.MinValue = minIncre;
         txtModuleSize.Properties.Increment = minIncre;
 
@@ -92,7 +92,7 @@ namespace BarCodeEngine.Designer.Controls {
     #endregion
 
     private void btnDefault_Click(object sender, EventArgs e) {
-      BARCODEDATA defData = new BARCODEDATA(eBarCodeTypes.AllCodesOrIndependent);
+      BARCODEDATA defData = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
       bool ok = Globals.bce.GetDefaultParameters(ref defData, bi.m_nBarCodeID);
       if (!ok) {
         MessageBox.Show(BarCodeEngine.Designer.Properties.Resources.ErrorGettingBarCodeData, "", MessageBoxButtons.OK, MessageBoxIcon.Error);

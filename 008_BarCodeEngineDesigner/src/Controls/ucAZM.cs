@@ -31,12 +31,12 @@ namespace BarCodeEngine.Designer.Controls
         /// </summary>
         private static Dictionary<string, eAZM_HostCodeType> symbologies = new Dictionary<string, eAZM_HostCodeType>()
             {
-                {"Code 128", eAZM_HostCodeType.AZM_HCT_CODE128},
-                {"Code 39", eAZM_HostCodeType.AZM_HCT_CODE39},
-                {"Code 93", eAZM_HostCodeType.AZM_HCT_CODE93},
-                {"EAN 13", eAZM_HostCodeType.AZM_HCT_EAN13},
-                {"2 of 5 Interleaved", eAZM_HostCodeType.AZM_HCT_INTERLEAVED2OF5},
-                {"UPC A", eAZM_HostCodeType.AZM_HCT_UPCA}
+                {"Code 128", eAZM_HostCodeType.eAZM_HostCode128},
+                {"Code 39", eAZM_HostCodeType.eAZM_HostCode39},
+                {"Code 93", eAZM_HostCodeType.eAZM_HostCode93},
+                {"EAN 13", eAZM_HostCodeType.eAZM_HostCodeEAN13},
+                {"2 of 5 Interleaved", eAZM_HostCodeType.eAZM_HostCodeI2OF5},
+                {"UPC A", eAZM_HostCodeType.eAZM_HostCodeUPCA}
             };
 
         public ucAZM()
@@ -54,7 +54,7 @@ namespace BarCodeEngine.Designer.Controls
             this.bi = bi;
 
             // Are we dealing with an AZTEC Barcode type?
-            if (bi.m_nBarCodeType != eBarCodeTypes.azteccode)
+            if (bi.m_nBarCodeType != eBarCodeTypes.bct_AZM)
             {
                 return;
             }
@@ -73,7 +73,7 @@ namespace BarCodeEngine.Designer.Controls
             this.txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit((eMeasureTypes)this.lbcd.m_mbcp.m_nMeasureType);
 
             // Calculates millimeter value of 1 dot
-            decimal minValue = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.Millimeter);
+            decimal minValue = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MM);
 
             // Sets min/max constraints
             this.txtModuleWidth.Properties.MinValue = minValue;
@@ -183,7 +183,7 @@ namespace BarCodeEngine.Designer.Controls
         private void btnDefault_Click(object sender, EventArgs e)
         {
             // Auxiliar struct, to fetch barcode's default values
-            BARCODEDATA bcd = new BARCODEDATA(eBarCodeTypes.noBarCode);
+            BARCODEDATA bcd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
 
             // Fetches barcode's default values
             if (!Globals.bce.GetDefaultParameters(ref bcd, this.bi.m_nBarCodeID))

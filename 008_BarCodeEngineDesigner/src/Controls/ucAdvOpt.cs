@@ -144,7 +144,7 @@ namespace BarCodeEngine.Designer.Controls {
 
 
     private void btnDefault_Click(object sender, EventArgs e) {
-      BARCODEDATA defData = new BARCODEDATA(eBarCodeTypes.AllCodesOrIndependent);
+      BARCODEDATA defData = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
       bool ok = Globals.bce.GetDefaultParameters(ref defData, bi.m_nBarCodeID);
       if (!ok) {
         MessageBox.Show(BarCodeEngine.Designer.Properties.Resources.ErrorGettingBarCodeData, "", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -12,21 +12,21 @@ namespace BarCodeEngine.Designer.Controls
     public partial class ucC1 : ucBase
     {
         private static Dictionary<string, eCodeOneVersions> versions = new Dictionary<string, eCodeOneVersions>()
-        { { "S10", eCodeOneVersions.S10 }, 
-          { "S20", eCodeOneVersions.S20 }, 
-          { "S30", eCodeOneVersions.S30 }, 
-          { "T16", eCodeOneVersions.T16 }, 
-          { "T32", eCodeOneVersions.T32 }, 
-          { "T48", eCodeOneVersions.T48 }, 
-          { "A"  , eCodeOneVersions.A   }, 
-          { "B"  , eCodeOneVersions.B   }, 
-          { "C"  , eCodeOneVersions.C   }, 
-          { "D"  , eCodeOneVersions.D   }, 
-          { "E"  , eCodeOneVersions.E   }, 
-          { "F"  , eCodeOneVersions.F   }, 
-          { "G"  , eCodeOneVersions.G   }, 
-          { "H"  , eCodeOneVersions.H   }, 
-          { Properties.Resources.Auto, eCodeOneVersions.Auto } };
+        { { "S10", eCodeOneVersions.eVerS10 }, 
+          { "S20", eCodeOneVersions.eVerS20 }, 
+          { "S30", eCodeOneVersions.eVerS30 }, 
+          { "T16", eCodeOneVersions.eVerT16 }, 
+          { "T32", eCodeOneVersions.eVerT32 }, 
+          { "T48", eCodeOneVersions.eVerT48 }, 
+          { "A"  , eCodeOneVersions.eVerA   }, 
+          { "B"  , eCodeOneVersions.eVerB   }, 
+          { "C"  , eCodeOneVersions.eVerC   }, 
+          { "D"  , eCodeOneVersions.eVerD   }, 
+          { "E"  , eCodeOneVersions.eVerE   }, 
+          { "F"  , eCodeOneVersions.eVerF   }, 
+          { "G"  , eCodeOneVersions.eVerG   }, 
+          { "H"  , eCodeOneVersions.eVerH   }, 
+          { Properties.Resources.Auto, eCodeOneVersions.eAuto } };
         
         
         private BARCODEINFO bi;
@@ -42,7 +42,7 @@ namespace BarCodeEngine.Designer.Controls
         public void LoadData(BARCODEINFO bi)
         {
             this.bi = bi;
-            if (bi.m_nBarCodeType == eBarCodeTypes.Code1)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_C1)
             {
                 lbcd = Globals.bcd.m_c1;
                 LoadVersion();
@@ -51,7 +51,7 @@ namespace BarCodeEngine.Designer.Controls
                 this.txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 // Minimum and step follow the printer resolution and replace the designer's fixed
                 // values.
-                decimal d = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.Modules);
+                decimal d = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MODULES);
                 this.txtModuleWidth.Properties.MinValue = d;
                 this.txtModuleWidth.Properties.Increment = d;
                 this.txtModuleHeight.Properties.MinValue = d;

@@ -52,7 +52,7 @@ namespace BarCodeEngine.Designer.Controls
             this.bi = bi;
 
             // For any other barcode type, lbcd and the lists are left unset.
-            if (bi.m_nBarCodeType == eBarCodeTypes.BARCODE_CBF)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_CBF)
             {
                 lbcd = Globals.bcd.m_cf;
                 LoadRows();
@@ -61,13 +61,13 @@ namespace BarCodeEngine.Designer.Controls
 
                 // Sizes are always shown in inches with three decimals, replacing the designer's
                 // four-decimal format.
-                txtBar1.Properties.DisplayFormat.FormatString = @"{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.TYPE_INCHES);
-                txtModuleHeight.Properties.DisplayFormat.FormatString = @"{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.TYPE_INCHES);
+                txtBar1.Properties.DisplayFormat.FormatString = @"{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.mt_INCHES);
+                txtModuleHeight.Properties.DisplayFormat.FormatString = @"{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.mt_INCHES);
 
                 // One step derived from the printer resolution serves as both the minimum and the
                 // spin step for both sizes. This replaces the designer's 0.0001 minimum and 0.01
                 // step.
-                var increment = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.TYPE_INCHES);
+                var increment = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_INCHES);
                 txtBar1.Properties.MinValue = increment;
                 txtBar1.Properties.Increment = increment;
                 txtModuleHeight.Properties.MinValue = increment;
@@ -173,7 +173,7 @@ namespace BarCodeEngine.Designer.Controls
 
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            var obj=new BARCODEDATA(eBarCodeTypes.BARCODE_NONE);
+            var obj=new BARCODEDATA(eBarCodeTypes.bct_Unknown);
             // Defaults come from the engine for this barcode's ID. If that fails, the current
             // values stay untouched.
             if (!Globals.bce.GetDefaultParameters(ref obj, bi.m_nBarCodeID))

@@ -16,21 +16,21 @@ namespace BarCodeEngine.Designer.Controls
 
         private static Dictionary<string, eCC_ChanelNumber> codeno = new Dictionary<string, eCC_ChanelNumber>()
         {
-            {"3", eCC_ChanelNumber.E3},
-            {"4", eCC_ChanelNumber.E4},
-            {"5", eCC_ChanelNumber.E5},
-            {"6", eCC_ChanelNumber.E6},
-            {"7", eCC_ChanelNumber.E7},
-            {"8", eCC_ChanelNumber.E8},
-            {"9", eCC_ChanelNumber.E9},
-            {Properties.Resources.Auto, eCC_ChanelNumber.Auto}
+            {"3", eCC_ChanelNumber.eChannel3},
+            {"4", eCC_ChanelNumber.eChannel4},
+            {"5", eCC_ChanelNumber.eChannel5},
+            {"6", eCC_ChanelNumber.eChannel6},
+            {"7", eCC_ChanelNumber.eChannel7},
+            {"8", eCC_ChanelNumber.eChannel8},
+            {"9", eCC_ChanelNumber.eChannel9},
+            {Properties.Resources.Auto, eCC_ChanelNumber.eChannelAuto}
         };
 
         private static Dictionary<string, eCC_FinderPatternType> startbars = new Dictionary<string, eCC_FinderPatternType>()
         {
-            {Properties.Resources.Bars, eCC_FinderPatternType.Bars},
-            {Properties.Resources.Bars1, eCC_FinderPatternType.Bars1_1},
-            {Properties.Resources.No, eCC_FinderPatternType.Null }
+            {Properties.Resources.Bars, eCC_FinderPatternType.eFiveBarFinderPattern},
+            {Properties.Resources.Bars1, eCC_FinderPatternType.eNineBarFinderPattern},
+            {Properties.Resources.No, eCC_FinderPatternType.eNoFinderPattern }
         };
 
         public ucCC()
@@ -42,7 +42,7 @@ namespace BarCodeEngine.Designer.Controls
         {
             this.bi = bi;
             // For any other barcode type nothing is loaded and lbcd keeps its earlier value.
-            if (bi.m_nBarCodeType == eBarCodeTypes.CC)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_CC)
             {
                 this.lbcd = Globals.bcd.m_cc;
                 LoadCodeNo();
@@ -53,7 +53,7 @@ namespace BarCodeEngine.Designer.Controls
 
                 // The same printer-resolution step serves as both the minimum and the spin
                 // increment of both module editors.
-                decimal min_val = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.PIXEL);
+                decimal min_val = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_DOTS);
                 txtModuleWidth.Properties.MinValue = min_val;
                 txtModuleWidth.Properties.Increment = min_val;
                 txtModuleHeight.Properties.MinValue = min_val;
@@ -120,7 +120,7 @@ namespace BarCodeEngine.Designer.Controls
 
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            BARCODEDATA bd = new BARCODEDATA(eBarCodeTypes.ALL);
+            BARCODEDATA bd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
             // On failure the current settings and controls are left unchanged.
             if (!Globals.bce.GetDefaultParameters(ref bd, this.bi.m_nBarCodeID))
             {

@@ -27,7 +27,7 @@ namespace BarCodeEngine.Designer.Controls
 		{
 			this.bi			= bi;
 
-			if(bi.m_nBarCodeType == eBarCodeTypes.DA)
+			if(bi.m_nBarCodeType == eBarCodeTypes.bct_DA)
 			{
 				this.lbcd = Globals.bcd.m_da;
 
@@ -36,7 +36,7 @@ namespace BarCodeEngine.Designer.Controls
 				this.txtModuleHeight.Properties.DisplayFormat.FormatString   = "{0:0.000} " + GlobalConsts.GetUnit(this.lbcd.m_mbcp.m_nMeasureType);
 
 				// Min increment
-				decimal decMinVal       = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, BarCodeEngine.Wrapper.eMeasureTypes.INCH);
+				decimal decMinVal       = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, BarCodeEngine.Wrapper.eMeasureTypes.mt_INCHES);
 				this.txtModuleWidth.Properties.MinValue     = decMinVal;
 				this.txtModuleWidth.Properties.Increment    = decMinVal;
 				this.txtModuleHeight.Properties.MinValue    = decMinVal;
@@ -87,7 +87,7 @@ namespace BarCodeEngine.Designer.Controls
 
 		private void btnDefault_Click(object sender, EventArgs e)
 		{
-			BARCODEDATA bcd = new BARCODEDATA(eBarCodeTypes.Undefined);
+			BARCODEDATA bcd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
 
 			// On failure the controls and data stay unchanged.
 			if(!Globals.bce.GetDefaultParameters(ref bcd, this.bi.m_nBarCodeID))

@@ -82,21 +82,21 @@ namespace BarCodeEngine.Designer.Controls
         {
             this.bi = bi;
             // For other barcode types nothing is loaded and lbcd keeps its previous value.
-            if (bi.m_nBarCodeType == eBarCodeTypes.E_BARCODE__DATAMATRIX_)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_DM)
             {
                 lbcd = Globals.bcd.m_dm;
                 LoadAlphabet();
                 LoadSize();
-                txtModuleWidth.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.E_MEASURE_MM);
+                txtModuleWidth.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.mt_MM);
                 // The edit format drops the unit so the user types a bare number, while the
                 // display format shows the mm unit.
                 txtModuleWidth.Properties.EditFormat.FormatString = "{0:0.000} ";
-                txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.E_MEASURE_MM);
+                txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.mt_MM);
                 txtModuleHeight.Properties.EditFormat.FormatString = "{0:0.000} ";
 
                 // This replaces the designer's MinValue and Increment with one value derived from
                 // the printer resolution, so that value is both the floor and the step.
-                decimal minInc = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.E_MEASURE_MM);
+                decimal minInc = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MM);
                 txtModuleWidth.Properties.MinValue = minInc;
                 txtModuleWidth.Properties.Increment = minInc;
 
@@ -181,7 +181,7 @@ namespace BarCodeEngine.Designer.Controls
 
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            BARCODEDATA bd = new BARCODEDATA(eBarCodeTypes.E_BARCODE_NODEF);
+            BARCODEDATA bd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
             // On failure, an error is shown and every value stays as it was.
             if (!Globals.bce.GetDefaultParameters(ref bd, bi.m_nBarCodeID))
             {

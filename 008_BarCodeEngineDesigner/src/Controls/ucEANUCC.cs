@@ -13,20 +13,20 @@ namespace BarCodeEngine.Designer.Controls
     {
         private static Dictionary<string, eEAN_UCCType> symbologies = new Dictionary<string, eEAN_UCCType>()
             {	
-                {"EAN 13",eEAN_UCCType.ET_EAN13 },
-                {"EAN 13 + 2",eEAN_UCCType.ET_EAN13_2 },
-                {"EAN 13 + 5",eEAN_UCCType.ET_EAN13_5 },
-                {"EAN 8",eEAN_UCCType.ET_EAN8},
-                {"EAN 8 + 2",eEAN_UCCType.ET_EAN8_2 },
-                {"EAN 8 + 5",eEAN_UCCType.ET_EAN8_5 },
-                {"UCC/EAN-128 with CC-A or CC-B",eEAN_UCCType.ET_UCCEAN128_AB},
-                {"UCC/EAN-128 with CC-C",eEAN_UCCType.ET_UCCEAN128_C },
-                {"UPC A",eEAN_UCCType.ET_UPCA },
-                {"UPC A + 2",eEAN_UCCType.ET_UPCA_2},
-                {"UPC A + 5",eEAN_UCCType.ET_UPCA_5 },
-                {"UPC E",eEAN_UCCType.ET_UPCE },
-                {"UPC E + 2",eEAN_UCCType.ET_UPCE_2 },
-                {"UPC E + 5",eEAN_UCCType.ET_UPCE_5 }
+                {"EAN 13",eEAN_UCCType.eEU_EAN13 },
+                {"EAN 13 + 2",eEAN_UCCType.eEU_EAN13_2 },
+                {"EAN 13 + 5",eEAN_UCCType.eEU_EAN13_5 },
+                {"EAN 8",eEAN_UCCType.eEU_EAN8},
+                {"EAN 8 + 2",eEAN_UCCType.eEU_EAN8_2 },
+                {"EAN 8 + 5",eEAN_UCCType.eEU_EAN8_5 },
+                {"UCC/EAN-128 with CC-A or CC-B",eEAN_UCCType.eEU_UCC128_CCA},
+                {"UCC/EAN-128 with CC-C",eEAN_UCCType.eEU_UCC128_CCC },
+                {"UPC A",eEAN_UCCType.eEU_UPCA },
+                {"UPC A + 2",eEAN_UCCType.eEU_UPCA_2},
+                {"UPC A + 5",eEAN_UCCType.eEU_UPCA_5 },
+                {"UPC E",eEAN_UCCType.eEU_UPCE },
+                {"UPC E + 2",eEAN_UCCType.eEU_UPCE_2 },
+                {"UPC E + 5",eEAN_UCCType.eEU_UPCE_5 }
             };
         private BARCODEINFO bi;
         private BARCODEDATA_EAN_UCC lbcd;
@@ -42,7 +42,7 @@ namespace BarCodeEngine.Designer.Controls
         {
             this.bi = bi;
             // Other barcode types leave the panel unloaded.
-            if (bi.m_nBarCodeType == eBarCodeTypes.BCT_EAN_UCC)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_EAN_UCC)
             {
                 lbcd = Globals.bcd.m_ean_ucc;
 
@@ -51,7 +51,7 @@ namespace BarCodeEngine.Designer.Controls
                 txtModuleWidth.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
 
-                decimal min = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.MT_METRIC);
+                decimal min = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MM);
                 // This replaces the designer's minimum of 0.0001 and step of 0.01 with the
                 // printer-based step.
                 txtModuleWidth.Properties.MinValue = min;

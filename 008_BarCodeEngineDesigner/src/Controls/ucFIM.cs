@@ -21,13 +21,13 @@ namespace BarCodeEngine.Designer.Controls
         {
             this.bi = bi;
             // For any other barcode type, lbcd and the controls are left as they were.
-            if (bi.m_nBarCodeType == eBarCodeTypes.fim)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_FIM)
             {
                 lbcd = Globals.bcd.m_fim;
                 txtBar1.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 txtSpace1.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 txtBarCodeHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
-                decimal m = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.Metric);
+                decimal m = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MM);
                 txtBar1.Properties.MinValue = m;
                 txtBar1.Properties.Increment = m;
                 txtSpace1.Properties.MinValue = m;

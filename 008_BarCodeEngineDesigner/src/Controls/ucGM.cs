@@ -19,21 +19,21 @@ namespace BarCodeEngine.Designer.Controls
         /// </summary>
         private static Dictionary<String, eGM_FunctionTypes> functions = new Dictionary<String, eGM_FunctionTypes>
         {
-            { Properties.Resources.Auto, eGM_FunctionTypes.FT_AUTO },
-            { "ECI", eGM_FunctionTypes.FT_ECI },
-            { "FNC 1 AIM", eGM_FunctionTypes.FT_FNC1_AIM},
-            { "FNC 1 GS1", eGM_FunctionTypes.FT_FNC1_GS1},
-            { "FNC 2", eGM_FunctionTypes.FT_FNC2},
-            { "FNC 3", eGM_FunctionTypes.FT_FNC3 }
+            { Properties.Resources.Auto, eGM_FunctionTypes.eGM_FT_AUTO },
+            { "ECI", eGM_FunctionTypes.eGM_FT_ECI },
+            { "FNC 1 AIM", eGM_FunctionTypes.eGM_FT_FNC1_AIM},
+            { "FNC 1 GS1", eGM_FunctionTypes.eGM_FT_FNC1_GS1},
+            { "FNC 2", eGM_FunctionTypes.eGM_FT_FNC2},
+            { "FNC 3", eGM_FunctionTypes.eGM_FT_FNC3 }
         };
         private static Dictionary<String, eGM_ECL> ecl = new Dictionary<String, eGM_ECL>
         {
-            { Properties.Resources.Auto, eGM_ECL.ECL_AUTO },
-            { "1", eGM_ECL.ECL_01 },
-            { "2", eGM_ECL.ECL_02 },
-            { "3", eGM_ECL.ECL_03 },
-            { "4", eGM_ECL.ECL_04 },
-            { "5", eGM_ECL.ECL_05 }
+            { Properties.Resources.Auto, eGM_ECL.eGM_ECLAuto },
+            { "1", eGM_ECL.eGM_ECL1 },
+            { "2", eGM_ECL.eGM_ECL2 },
+            { "3", eGM_ECL.eGM_ECL3 },
+            { "4", eGM_ECL.eGM_ECL4 },
+            { "5", eGM_ECL.eGM_ECL5 }
         };
         /// <summary>
         /// Value 0 is Auto. Version n gives a square of side 2n + 1, so 1 gives 3 x 3 and 13 gives
@@ -74,7 +74,7 @@ namespace BarCodeEngine.Designer.Controls
         public void LoadData(BARCODEINFO bi)
         {
             this.bi = bi;
-            if (bi.m_nBarCodeType == eBarCodeTypes.BC_GM)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_GM)
             {
                 // Edits go to lbcd and reach Globals.bcd.m_gm only through ApplyChanges.
                 lbcd = Globals.bcd.m_gm;
@@ -85,7 +85,7 @@ namespace BarCodeEngine.Designer.Controls
                 txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 // The minimum and step are both the smallest increment for the printer resolution.
                 // They are set before the values are bound.
-                decimal minIncrement = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.MT_INCH);
+                decimal minIncrement = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_INCHES);
                 txtModuleWidth.Properties.MinValue = minIncrement;
                 txtModuleWidth.Properties.Increment = minIncrement;
                 txtModuleHeight.Properties.MinValue = minIncrement;
@@ -167,8 +167,8 @@ namespace BarCodeEngine.Designer.Controls
         /// <param name="e">event arguments</param>
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            // The BC_NONE structure is only a target that GetDefaultParameters fills through ref.
-            BARCODEDATA bcd = new BARCODEDATA (eBarCodeTypes.BC_NONE);
+            // The bct_Unknown structure is only a target that GetDefaultParameters fills through ref.
+            BARCODEDATA bcd = new BARCODEDATA (eBarCodeTypes.bct_Unknown);
             if (!Globals.bce.GetDefaultParameters(ref bcd, bi.m_nBarCodeID))
             {
                 MessageBox.Show(Properties.Resources.ErrorGettingBarCodeData, "", MessageBoxButtons.OK, MessageBoxIcon.Error);

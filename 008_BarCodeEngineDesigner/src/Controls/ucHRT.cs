@@ -52,16 +52,16 @@ namespace BarCodeEngine.Designer.Controls
 
             switch (bi.m_nBarCodeType)
             {
-                case eBarCodeTypes.BCD_TYPE_RSS:
+                case eBarCodeTypes.bct_RSS:
                     bc2w4w = Globals.bcd.m_rss.m_2W4W;
                     break;
-                case eBarCodeTypes.BCD_TYPE_EAN_UCC:
+                case eBarCodeTypes.bct_EAN_UCC:
                     bc2w4w = Globals.bcd.m_ean_ucc.m_2W4W;
                     break;
-                case eBarCodeTypes.BCD_TYPE_2W:
+                case eBarCodeTypes.bct_2W:
                     bc2w4w = Globals.bcd.m_2w.m_2W4W;
                     break;
-                case eBarCodeTypes.BCD_TYPE_4W:
+                case eBarCodeTypes.bct_4W:
                     bc2w4w = Globals.bcd.m_4w.m_2W4W;
                     break;
                 default:
@@ -79,8 +79,8 @@ namespace BarCodeEngine.Designer.Controls
         {
             // Only iCode, Pharmacode2 and PharmacodeTwoTrack get the separate IS position editor.
             // For other IDs it stays hidden and keeps whatever value it held.
-            bool bIs4W = Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.eiCode || Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.ePharmacode2
-                || Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.ePharmacodeTwoTrack;
+            bool bIs4W = Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_iCode || Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_Pharmacode2
+                || Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_PharmacodeTwoTrack;
 
             if (bIs4W)
                 lePositionIS.EditValue = Globals.bcd.m_4w.m_nDisplayingStyle_IS;
@@ -116,7 +116,7 @@ namespace BarCodeEngine.Designer.Controls
 
             // Runs after the alignment is set because the alignment handler may show the offset
             // editor even when no text is printed. This call sets the final visibility.
-            ActivateFontControls(bc2w4w.m_nDisplayingStyle != eDisplayingStyles.No);
+            ActivateFontControls(bc2w4w.m_nDisplayingStyle != eDisplayingStyles.ds_None);
         
             // Setting Checked raises CheckedChanged, which writes m_bAddCheckSum into
             // Globals.bcd.mbcp straight away.
@@ -169,17 +169,17 @@ namespace BarCodeEngine.Designer.Controls
             {
                 eCheckSumIndicator checkSumIndicatorType = bi.m_nCheckSumIndicator;
 
-                // The checksum box appears for CSI_ALWAYS_CALCULATE, or for
-                // CSI_ALLOW_ONLY_CALCULATE_ when m_bCheckSum is set. It never appears when
+                // The checksum box appears for ci_MustHave, or for
+                // ci_MayHave when m_bCheckSum is set. It never appears when
                 // BI_INCLUDE_CHECK_SUM is set or the barcode is PDF417.
-                bool bShowCsChk = checkSumIndicatorType == eCheckSumIndicator.CSI_ALWAYS_CALCULATE;
+                bool bShowCsChk = checkSumIndicatorType == eCheckSumIndicator.ci_MustHave;
 
                 if (!bShowCsChk)
-                    bShowCsChk = ((checkSumIndicatorType == eCheckSumIndicator.CSI_ALLOW_ONLY_CALCULATE_) && Globals.bcd.mbcp.m_bCheckSum != 0);
+                    bShowCsChk = ((checkSumIndicatorType == eCheckSumIndicator.ci_MayHave) && Globals.bcd.mbcp.m_bCheckSum != 0);
 
                 bool bHideCS = (bi.m_nOptions & (int)eBIOptions.BI_INCLUDE_CHECK_SUM) > 0;
 
-                if (Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.ePDF417 || Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.ePDF417Truncated)
+                if (Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_PDF || Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_PDFTruncated)
                 {
                     //Added to remove the Add checksum option from PDF417
                     bHideCS = true;
@@ -204,22 +204,22 @@ namespace BarCodeEngine.Designer.Controls
         /// </summary>
         private void ShowOrHideOffsetControls(bool bShow)
         {
-            if (bc2w4w.m_nJustifyStyle == eJustifyStyle.Center ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.eMaxiCode ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.eDataMatrixECC200 ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.eQRCode ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.eMicroQRCode ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.eRectMicroQRCode ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.eAztecCode ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.eAztecRuneCode ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.ePDF417 ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.ePDF417Truncated ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.eiCodeTriopticCode ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.ePharmacodeTwoTrackInverse ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.eCompactCodablockF ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.ePharmacodeTwoTrack ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.ePharmacode2 ||
-                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.eiCode)
+            if (bc2w4w.m_nJustifyStyle == eJustifyStyle.js_Center ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_MX ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_DM ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_QRCode ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_MicroQRCode ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_RectMicroQRCode ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_Aztec ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_AztecRuneCode ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_PDF ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_PDFTruncated ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_iCodeTriopticCode ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_PharmacodeTwoTrackInverse ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_CompactCodablockF ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_PharmacodeTwoTrack ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_Pharmacode2 ||
+                Globals.bcd.mbcp.m_nBarCodeID == eBarCodeIDs.bid_iCode)
             {
                 lblOffset.Visible = false;
                 txtOffset.Visible = false;
@@ -244,45 +244,45 @@ namespace BarCodeEngine.Designer.Controls
         /// </summary>
         private static Dictionary<string, eDisplayingStyles> positions = new Dictionary<string, eDisplayingStyles> 
         { 
-            { Properties.Resources.No, eDisplayingStyles.No },
-            { Properties.Resources.Above, eDisplayingStyles.Above },
-            { Properties.Resources.Embedded, eDisplayingStyles.Embedded },
-            { Properties.Resources.HalfEmbedded, eDisplayingStyles.HalfEmbedded },
-            { Properties.Resources.Under, eDisplayingStyles.Under } 
+            { Properties.Resources.No, eDisplayingStyles.ds_None },
+            { Properties.Resources.Above, eDisplayingStyles.ds_Above },
+            { Properties.Resources.Embedded, eDisplayingStyles.ds_Embedded },
+            { Properties.Resources.HalfEmbedded, eDisplayingStyles.ds_HalfEmbedded },
+            { Properties.Resources.Under, eDisplayingStyles.ds_Under } 
         };
 
         private static Dictionary<string, eDisplayingStyles_IS> positionsIS = new Dictionary<string, eDisplayingStyles_IS> 
         { 
-            { Properties.Resources.No, eDisplayingStyles_IS.No },
-            { Properties.Resources.Above1, eDisplayingStyles_IS.Above },
-            { Properties.Resources.Under1, eDisplayingStyles_IS.Under },
-            { Properties.Resources.Default, eDisplayingStyles_IS.Normal}
+            { Properties.Resources.No, eDisplayingStyles_IS.isl_No },
+            { Properties.Resources.Above1, eDisplayingStyles_IS.isl_Above },
+            { Properties.Resources.Under1, eDisplayingStyles_IS.isl_Below },
+            { Properties.Resources.Default, eDisplayingStyles_IS.isl_Default}
         };
 
         private static Dictionary<string, eJustifyStyle> alignment = new Dictionary<string, eJustifyStyle> 
         { 
-            { Properties.Resources.Center, eJustifyStyle.Center },
-            { Properties.Resources.Left, eJustifyStyle.Left },
-            { Properties.Resources.Right, eJustifyStyle.Right },
+            { Properties.Resources.Center, eJustifyStyle.js_Center },
+            { Properties.Resources.Left, eJustifyStyle.js_Left },
+            { Properties.Resources.Right, eJustifyStyle.js_Right },
         };
 
         private static Dictionary<string, eFontTypeface> typefaces = new Dictionary<string, eFontTypeface> 
         { 
-            { Properties.Resources.CourierDefault, eFontTypeface.Courier }, 
-            { "Roman", eFontTypeface.Roman },
-            { "SM Gothic", eFontTypeface.SMGothic }, 
-            { "OCRB", eFontTypeface.OCRB },
-            { "SMUnit", eFontTypeface.SMUnit },
-            { "SMUnit Condensed", eFontTypeface.SMUnitCondensed } 
+            { Properties.Resources.CourierDefault, eFontTypeface.ft_Courier }, 
+            { "Roman", eFontTypeface.ft_CG_Times },
+            { "SM Gothic", eFontTypeface.ft_LetterGothic }, 
+            { "OCRB", eFontTypeface.ft_OCR_B },
+            { "SMUnit", eFontTypeface.ft_Univers },
+            { "SMUnit Condensed", eFontTypeface.ft_UniversCondensed } 
         };
 
         private static Dictionary<string, eFontStyles> styles = new Dictionary<string, eFontStyles> 
         { 
-            { Properties.Resources.Bold, eFontStyles.Bold },
-            { Properties.Resources.BoldDefault, eFontStyles.BoldDefault },
-            { Properties.Resources.BoldItalic, eFontStyles.BoldItalic },
-            { Properties.Resources.Italic, eFontStyles.Italic },
-            { Properties.Resources.Regular, eFontStyles.Regular } 
+            { Properties.Resources.Bold, eFontStyles.fs_Bold },
+            { Properties.Resources.BoldDefault, eFontStyles.fs_Bold_Def },
+            { Properties.Resources.BoldItalic, eFontStyles.fs_BoldItalic },
+            { Properties.Resources.Italic, eFontStyles.fs_Italic },
+            { Properties.Resources.Regular, eFontStyles.fs_Regular } 
         };
 
         /// <summary>
@@ -327,7 +327,7 @@ namespace BarCodeEngine.Designer.Controls
         {
             switch (bi.m_nBarCodeType)
             {
-                case eBarCodeTypes.BCD_TYPE_RSS:
+                case eBarCodeTypes.bct_RSS:
                     var bcdRss = Globals.bcd.m_rss;
                     bcdRss.m_2W4W.m_bAutoSizeFont = bc2w4w.m_bAutoSizeFont;
                     bcdRss.m_2W4W.m_nDisplayingStyle = bc2w4w.m_nDisplayingStyle;
@@ -337,7 +337,7 @@ namespace BarCodeEngine.Designer.Controls
                     bcdRss.m_2W4W.m_szFontName = bc2w4w.m_szFontName;
                     Globals.bcd.m_rss = bcdRss;
                     break;
-                case eBarCodeTypes.BCD_TYPE_EAN_UCC:
+                case eBarCodeTypes.bct_EAN_UCC:
                     var bcdEanUcc = Globals.bcd.m_ean_ucc;
                     bcdEanUcc.m_2W4W.m_bAutoSizeFont = bc2w4w.m_bAutoSizeFont;
                     bcdEanUcc.m_2W4W.m_nDisplayingStyle = bc2w4w.m_nDisplayingStyle;
@@ -347,7 +347,7 @@ namespace BarCodeEngine.Designer.Controls
                     bcdEanUcc.m_2W4W.m_szFontName = bc2w4w.m_szFontName;
                     Globals.bcd.m_ean_ucc = bcdEanUcc;
                     break;
-                case eBarCodeTypes.BCD_TYPE_2W:
+                case eBarCodeTypes.bct_2W:
                     var bcd2w = Globals.bcd.m_2w;
                     bcd2w.m_2W4W.m_bAutoSizeFont = bc2w4w.m_bAutoSizeFont;
                     bcd2w.m_2W4W.m_nDisplayingStyle = bc2w4w.m_nDisplayingStyle;
@@ -357,7 +357,7 @@ namespace BarCodeEngine.Designer.Controls
                     bcd2w.m_2W4W.m_szFontName = bc2w4w.m_szFontName;
                     Globals.bcd.m_2w = bcd2w;
                     break;
-                case eBarCodeTypes.BCD_TYPE_4W:
+                case eBarCodeTypes.bct_4W:
                     var bcd4w = Globals.bcd.m_4w;
                     bcd4w.m_2W4W.m_bAutoSizeFont = bc2w4w.m_bAutoSizeFont;
                     bcd4w.m_2W4W.m_nDisplayingStyle = bc2w4w.m_nDisplayingStyle;
@@ -523,7 +523,7 @@ namespace BarCodeEngine.Designer.Controls
         private void lePosition_EditValueChanged(object sender, EventArgs e)
         {
             bc2w4w.m_nDisplayingStyle = ((eDisplayingStyles)lePosition.EditValue);
-            ActivateFontControls(bc2w4w.m_nDisplayingStyle != eDisplayingStyles.No);
+            ActivateFontControls(bc2w4w.m_nDisplayingStyle != eDisplayingStyles.ds_None);
             Globals.ShowApply(btnApply, true, this);
         }
 
@@ -610,95 +610,95 @@ namespace BarCodeEngine.Designer.Controls
             string newName = "COURBD.TTF";
             switch (A)
             {
-                case eFontTypeface.Courier:
+                case eFontTypeface.ft_Courier:
                     switch (C)
                     {
-                        case eFontStyles.Regular:
+                        case eFontStyles.fs_Regular:
                             newName = "COUR.TTF";
                             break;
                         default:
-                        case eFontStyles.BoldDefault:
+                        case eFontStyles.fs_Bold_Def:
                             newName = "COURBD.TTF";
                             break;
-                        case eFontStyles.BoldItalic:
+                        case eFontStyles.fs_BoldItalic:
                             newName = "COURBI.TTF";
                             break;
-                        case eFontStyles.Italic:
+                        case eFontStyles.fs_Italic:
                             newName = "COURI.TTF";
                             break;
                     }
                     break;
-                case eFontTypeface.SMGothic:
+                case eFontTypeface.ft_LetterGothic:
                     switch (C)
                     {
-                        case eFontStyles.Regular:
+                        case eFontStyles.fs_Regular:
                             newName = "SMGOTHIC.TTF";
                             break;
                         default:
-                        case eFontStyles.BoldDefault:
+                        case eFontStyles.fs_Bold_Def:
                             newName = "SMGOB___.TTF";
                             break;
-                        case eFontStyles.BoldItalic:
+                        case eFontStyles.fs_BoldItalic:
                             newName = "SMGOBI__.TTF";
                             break;
-                        case eFontStyles.Italic:
+                        case eFontStyles.fs_Italic:
                             newName = "SMGOI___.TTF";
                             break;
                     }
                     break;
-                case eFontTypeface.OCRB:
+                case eFontTypeface.ft_OCR_B:
                     newName = "OCR-B.TTF";
                     break;
-                case eFontTypeface.Roman:
+                case eFontTypeface.ft_CG_Times:
                     switch (C)
                     {
-                        case eFontStyles.Regular:
+                        case eFontStyles.fs_Regular:
                             newName = "ROMAN___.TTF";
                             break;
                         default:
-                        case eFontStyles.BoldDefault:
+                        case eFontStyles.fs_Bold_Def:
                             newName = "ROMAB___.TTF";
                             break;
-                        case eFontStyles.BoldItalic:
+                        case eFontStyles.fs_BoldItalic:
                             newName = "ROMABI__.TTF";
                             break;
-                        case eFontStyles.Italic:
+                        case eFontStyles.fs_Italic:
                             newName = "ROMAI___.TTF";
                             break;
                     }
                     break;
-                case eFontTypeface.SMUnit:
+                case eFontTypeface.ft_Univers:
                     switch (C)
                     {
-                        case eFontStyles.Regular:
+                        case eFontStyles.fs_Regular:
                             newName = "SMUNM___.TTF";
                             break;
                         default:
-                        case eFontStyles.BoldDefault:
+                        case eFontStyles.fs_Bold_Def:
                             newName = "SMUNB___.TTF";
                             break;
-                        case eFontStyles.BoldItalic:
+                        case eFontStyles.fs_BoldItalic:
                             newName = "SMUNBI__.TTF";
                             break;
-                        case eFontStyles.Italic:
+                        case eFontStyles.fs_Italic:
                             newName = "SMUNMI__.TTF";
                             break;
                     }
                     break;
-                case eFontTypeface.SMUnitCondensed:
+                case eFontTypeface.ft_UniversCondensed:
                     switch (C)
                     {
-                        case eFontStyles.Regular:
+                        case eFontStyles.fs_Regular:
                             newName = "SMUNCM__.TTF";
                             break;
                         default:
-                        case eFontStyles.BoldDefault:
+                        case eFontStyles.fs_Bold_Def:
                             newName = "SMUNCB__.TTF";
                             break;
-                        case eFontStyles.BoldItalic:
+                        case eFontStyles.fs_BoldItalic:
                             newName = "SMUNCBI_.TTF";
                             break;
-                        case eFontStyles.Italic:
+                        case eFontStyles.fs_Italic:
                             newName = "SMUNCMI_.TTF";
                             break;
                     }
@@ -735,16 +735,16 @@ namespace BarCodeEngine.Designer.Controls
             BC_PARAMETERS_2W4W bc2w4wLocal;
             switch (bi.m_nBarCodeType)
             {
-                case eBarCodeTypes.BCD_TYPE_RSS:
+                case eBarCodeTypes.bct_RSS:
                     bc2w4wLocal = bcd.m_rss.m_2W4W;
                     break;
-                case eBarCodeTypes.BCD_TYPE_EAN_UCC:
+                case eBarCodeTypes.bct_EAN_UCC:
                     bc2w4wLocal = bcd.m_ean_ucc.m_2W4W;
                     break;
-                case eBarCodeTypes.BCD_TYPE_2W:
+                case eBarCodeTypes.bct_2W:
                     bc2w4wLocal = bcd.m_2w.m_2W4W;
                     break;
-                case eBarCodeTypes.BCD_TYPE_4W:
+                case eBarCodeTypes.bct_4W:
                     bc2w4wLocal = bcd.m_4w.m_2W4W;
                     // For 4W, the default IS position goes straight into Globals.bcd, as the IS
                     // editor's own handler does.

@@ -24,7 +24,7 @@ namespace BarCodeEngine.Designer.Controls
 		{
 			this.bi = bi;
 			// Only ID 304 binds; for other IDs lbcd keeps its previous value.
-			if (bi.m_nBarCodeID == 304)
+			if ((int)bi.m_nBarCodeID == 304)
 			{
 				this.lbcd = Globals.bcd.m_4s;
 				this.BindValuesToControls();

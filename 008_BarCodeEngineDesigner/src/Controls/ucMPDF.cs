@@ -41,7 +41,7 @@ namespace BarCodeEngine.Designer.Controls
         {
             this.bi = bi;
 
-            if (bi.m_nBarCodeType == eBarCodeTypes.MPDF417)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_MPDF)
             {
                 lbcd = Globals.bcd.m_mpdf;
 
@@ -55,7 +55,7 @@ namespace BarCodeEngine.Designer.Controls
 
                 // The lower bound and the spin step share one value, so the spinner moves in whole
                 // steps and never drops below one step.
-                decimal minIncrement = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mtMM);
+                decimal minIncrement = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MM);
                 txtModuleWidth.Properties.MinValue = minIncrement;
                 txtModuleWidth.Properties.Increment = minIncrement;
                 txtModuleHeight.Properties.MinValue = minIncrement;

@@ -36,7 +36,7 @@ namespace BarCodeEngine.Designer.Controls
         {
             this.bi = bi;
 
-            if (bi.m_nBarCodeType == eBarCodeTypes.MaxiCode)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_MX)
             {
                 lbcd = Globals.bcd.m_mx;
 

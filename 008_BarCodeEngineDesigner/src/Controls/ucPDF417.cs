@@ -86,7 +86,7 @@ namespace BarCodeEngine.Designer.Controls
         public void LoadData(BARCODEINFO bi)
         {
             this.bi = bi;
-            if (bi.m_nBarCodeType == eBarCodeTypes.BCT_PDF417)
+            if (bi.m_nBarCodeType == eBarCodeTypes.bct_PDF)
             {
                 lbcd = Globals.bcd.m_pdf;
                 LoadRows();
@@ -95,13 +95,13 @@ namespace BarCodeEngine.Designer.Controls
                 LoadECL();
 
                 // Replaces the designer's four-decimal format with three decimals and the unit.
-                txtBar1.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.BCSMT_MILLIMETERS);
-                txtSpace1.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.BCSMT_MILLIMETERS);
-                txtBarDelta.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.BCSMT_MILLIMETERS);
-                txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.BCSMT_MILLIMETERS);
+                txtBar1.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.mt_MM);
+                txtSpace1.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.mt_MM);
+                txtBarDelta.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.mt_MM);
+                txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.mt_MM);
                 // The minimum and step for all four widths come from the printer resolution and
                 // override the designer limits.
-                decimal incre = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.BCSMT_MILLIMETERS);
+                decimal incre = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MM);
                 txtBar1.Properties.MinValue = incre; txtBar1.Properties.Increment = incre;
                 txtSpace1.Properties.MinValue = incre; txtSpace1.Properties.Increment = incre;
                 txtBarDelta.Properties.MinValue = incre; txtBarDelta.Properties.Increment = incre;

@@ -2,13 +2,12 @@ using System;
 using System.Windows.Forms;
 using BarCodeEngine.Wrapper;
 using BarCodeEngine.Designer.Events;
-using BarCodeEngine.Designer.Wrapper;
 using BarCodeEngine.Designer.Properties;
 
 namespace BarCodeEngine.Designer.Controls {
     [System.ComponentModel.ToolboxItem(false)]
     public partial class ucPN : ucBase {
-        BARCODEINFO bi = null;
+        BARCODEINFO bi;
         BARCODEDATA_PN lbcd;
 
         public event ApplyPressedEventHandler ApplyPressed = null;
@@ -22,7 +21,7 @@ namespace BarCodeEngine.Designer.Controls {
             this.bi = bi;
             // Only Postnet data is bound here. For other types lbcd is left unset and the editor
             // keeps whatever value it had.
-            if(Globals.bcd.CurrentBarcodeType == eBarCodeTypes.Postnet) {
+            if(Globals.bcd.CurrentBarcodeType == eBarCodeTypes.bct_PN) {
                 lbcd = Globals.bcd.m_pn;
                 BindValuesToControls();
             }

@@ -36,19 +36,19 @@ namespace BarCodeEngine.Designer.Controls
         private LookUpEdit leVersion;
         private SpinEdit txtModuleWidth;
         private static Dictionary<string, BarCodeEngine.Wrapper.QR_ERR_CORR_LEVELS> ecls = new Dictionary<string, BarCodeEngine.Wrapper.QR_ERR_CORR_LEVELS> { 
-            { "H", BarCodeEngine.Wrapper.QR_ERR_CORR_LEVELS.QR_ERR_CORR_LEVEL_HIGH },
-            { "L", BarCodeEngine.Wrapper.QR_ERR_CORR_LEVELS.QR_ERR_CORR_LEVEL_LOW },
-            { "M", BarCodeEngine.Wrapper.QR_ERR_CORR_LEVELS.QR_ERR_CORR_LEVEL_MEDIUM },
-            { "Q", BarCodeEngine.Wrapper.QR_ERR_CORR_LEVELS.QR_ERR_CORR_LEVEL_QUARTERLY }
+            { "H", BarCodeEngine.Wrapper.QR_ERR_CORR_LEVELS.ERR_H },
+            { "L", BarCodeEngine.Wrapper.QR_ERR_CORR_LEVELS.ERR_L },
+            { "M", BarCodeEngine.Wrapper.QR_ERR_CORR_LEVELS.ERR_M },
+            { "Q", BarCodeEngine.Wrapper.QR_ERR_CORR_LEVELS.ERR_Q }
         };
         private BarCodeEngine.Wrapper.BARCODEDATA_QR lbcd;
         private static Dictionary<string, BarCodeEngine.Wrapper.QR_MODES> modes = new Dictionary<string, BarCodeEngine.Wrapper.QR_MODES> { 
-            { "Alphanumeric", BarCodeEngine.Wrapper.QR_MODES.QR_MODE_ALPHANUMERIC },
-            { "Byte", BarCodeEngine.Wrapper.QR_MODES.QR_MODE_8BIT },
-            { "ECI", BarCodeEngine.Wrapper.QR_MODES.QR_MODE_ECI },
-            { "Kanji", BarCodeEngine.Wrapper.QR_MODES.QR_MODE_KANJI },
-            { "Mixed", BarCodeEngine.Wrapper.QR_MODES.QR_MODE_MIXED },
-            { "Numeric", BarCodeEngine.Wrapper.QR_MODES.QR_MODE_NUMERIC }
+            { "Alphanumeric", BarCodeEngine.Wrapper.QR_MODES.MODE_ALPHANUMERIC },
+            { "Byte", BarCodeEngine.Wrapper.QR_MODES.MODE_BYTE },
+            { "ECI", BarCodeEngine.Wrapper.QR_MODES.MODE_ECI },
+            { "Kanji", BarCodeEngine.Wrapper.QR_MODES.MODE_KANJI },
+            { "Mixed", BarCodeEngine.Wrapper.QR_MODES.MODE_MIXED },
+            { "Numeric", BarCodeEngine.Wrapper.QR_MODES.MODE_NUMERIC }
         };
         private static Dictionary<string, int> models = new Dictionary<string, int> { { "Model 1", 1 }, { "Model 2", 2 } };
         private static Dictionary<string, int> versions = new Dictionary<string, int>();
@@ -151,7 +151,7 @@ namespace BarCodeEngine.Designer.Controls
         {
             this.bi = bi;
             // Only QR barcodes fill the panel; for other types the controls are left as they are.
-            if (bi.m_nBarCodeType == BarCodeEngine.Wrapper.eBarCodeTypes.QR)
+            if (bi.m_nBarCodeType == BarCodeEngine.Wrapper.eBarCodeTypes.bct_QR)
             {
                 this.lbcd = Globals.bcd.m_qr;
                 // Lookup sources must be set before binding so each EditValue matches a row.
@@ -161,10 +161,10 @@ namespace BarCodeEngine.Designer.Controls
                 this.LoadVersion();
                 // Replaces the four-decimal designer format with three decimals plus the
                 // millimetre unit.
-                this.txtModuleWidth.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(BarCodeEngine.Wrapper.eMeasureTypes.Millimeters);
+                this.txtModuleWidth.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(BarCodeEngine.Wrapper.eMeasureTypes.mt_MM);
                 // Minimum and step both equal the smallest millimetre increment at this printer
                 // resolution.
-                decimal minIncrement = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, BarCodeEngine.Wrapper.eMeasureTypes.Millimeters);
+                decimal minIncrement = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, BarCodeEngine.Wrapper.eMeasureTypes.mt_MM);
                 this.txtModuleWidth.Properties.MinValue = minIncrement;
                 this.txtModuleWidth.Properties.Increment = minIncrement;
                 this.BindValuesToControls();

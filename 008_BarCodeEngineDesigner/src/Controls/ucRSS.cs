@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using BarCodeEngine.Wrapper;
 using BarCodeEngine.Designer.Events;
-using BarCodeEngine.Designer.Wrapper;
 using BarCodeEngine.Designer.Properties;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,22 +9,7 @@ using System.Linq;
 namespace BarCodeEngine.Designer.Controls {
     [System.ComponentModel.ToolboxItem(false)]
     public partial class ucRSS : ucBase {
-        /// <summary>
-        /// Rows for the symbology lookup. The property names must stay Key and Value, because the
-        /// editor's DisplayMember and ValueMember refer to them by those strings.
-        /// </summary>
-        private class LookupItem<TKey, TValue> {
-            public LookupItem(TKey key, TValue value) {
-                Key = key;
-                Value = value;
-            }
-
-            public TKey Key { get; set; }
-
-            public TValue Value { get; set; }
-        }
-
-        BARCODEINFO bi = null;
+        BARCODEINFO bi;
         BARCODEDATA_RSS lbcd;
 
         public event ApplyPressedEventHandler ApplyPressed = null;
@@ -39,7 +23,7 @@ namespace BarCodeEngine.Designer.Controls {
             this.bi = bi;
             // This checks the type on bi, not on Globals.bcd. For other types lbcd stays unset and
             // nothing is bound.
-            if(bi.m_nBarCodeType == eBarCodeTypes.RSS) {
+            if(bi.m_nBarCodeType == eBarCodeTypes.bct_RSS) {
                 lbcd = Globals.bcd.m_rss;
                 // The lookup needs its data source before BindValuesToControls sets EditValue, or
                 // the value has no row to match.
@@ -49,7 +33,7 @@ namespace BarCodeEngine.Designer.Controls {
 
                 // The smallest step comes from the printer resolution. It becomes both the minimum
                 // and the increment for width and height.
-                decimal min = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.Inches);
+                decimal min = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_INCHES);
                 txtModuleWidth.Properties.MinValue = min;
                 txtModuleWidth.Properties.Increment = min;
                 txtBarCodeHeight.Properties.MinValue = min;
@@ -62,13 +46,13 @@ namespace BarCodeEngine.Designer.Controls {
         // PRIVATE METHODS //
         private static Dictionary<string, eRSSType> symbologies =
             new Dictionary<string, eRSSType> {
-                {Resources.No, eRSSType.None},
-                { "DataBar-14", eRSSType.DataBar14 },
-                { "DataBar-14 Stacked", eRSSType.DataBar14Stacked },
-                { "DataBar-14 Stacked Omni-directional", eRSSType.DataBar14StackedOmni },
-                { "DataBar-14 Truncated", eRSSType.DataBar14Truncated },
-                { "DataBar Expanded", eRSSType.DataBarExpanded },
-                { "DataBar Limited", eRSSType.DataBarLimited },
+                {Resources.No, eRSSType.eRSS_NONE},
+                { "DataBar-14", eRSSType.eRSS_RSS14 },
+                { "DataBar-14 Stacked", eRSSType.eRSS_RSS14S },
+                { "DataBar-14 Stacked Omni-directional", eRSSType.eRSS_RSS14SO },
+                { "DataBar-14 Truncated", eRSSType.eRSS_RSS14T },
+                { "DataBar Expanded", eRSSType.eRSS_RSSEXP },
+                { "DataBar Limited", eRSSType.eRSS_RSSLIM },
             };
 
         private void BindValuesToControls() {
@@ -90,13 +74,13 @@ namespace BarCodeEngine.Designer.Controls {
         /// </summary>
         private void LoadSymbology() {
             leSymbology.Properties.DataSource = 
-                symbologies.Select(x => new LookupItem<string, eRSSType>(x.Key, x.Value));
+                symbologies.Select(x => new KeyValue<string, eRSSType>(x.Key, x.Value));
         }
 
         private void EnableControls() {
             // The cast throws if EditValue is null or not an eRSSType. Segment size is editable
             // only for DataBar Expanded.
-            txtSegmentSize.Enabled = (eRSSType)leSymbology.EditValue == eRSSType.DataBarExpanded;
+            txtSegmentSize.Enabled = (eRSSType)leSymbology.EditValue == eRSSType.eRSS_RSSEXP;
         }
         // End
 

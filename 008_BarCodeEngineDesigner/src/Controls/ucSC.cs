@@ -30,9 +30,9 @@ namespace BarCodeEngine.Designer.Controls
         {
             this.bi = bi;
 
-            // Only the BC_SC type loads anything. For other types lbcd is not set and the controls
+            // Only the bct_SC type loads anything. For other types lbcd is not set and the controls
             // keep their values.
-            if (bi.m_nBarCodeType == Wrapper.eBarCodeTypes.BC_SC)
+            if (bi.m_nBarCodeType == Wrapper.eBarCodeTypes.bct_SC)
             {
                 lbcd = Globals.bcd.m_sc;
                 LoadECL();
@@ -41,7 +41,7 @@ namespace BarCodeEngine.Designer.Controls
                 txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 // Minimum and step size come from the printer resolution and are computed in
                 // inches, whatever unit is displayed.
-                decimal minValue = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, Wrapper.eMeasureTypes.inch);
+                decimal minValue = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, Wrapper.eMeasureTypes.mt_INCHES);
                 txtModuleWidth.Properties.MinValue = minValue;
                 txtModuleWidth.Properties.Increment = minValue;
                 txtModuleHeight.Properties.MinValue = minValue;
@@ -114,7 +114,7 @@ namespace BarCodeEngine.Designer.Controls
 
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            Wrapper.BARCODEDATA bcdNew = new Wrapper.BARCODEDATA(Wrapper.eBarCodeTypes.BC_INVALID);
+            Wrapper.BARCODEDATA bcdNew = new Wrapper.BARCODEDATA(Wrapper.eBarCodeTypes.bct_Unknown);
             // If the defaults cannot be fetched, an error is shown and the current values stay.
             if (!Globals.bce.GetDefaultParameters(ref bcdNew, this.bi.m_nBarCodeID))
             {

@@ -105,7 +105,7 @@ namespace BarCodeEngine.Designer.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Bars.
+        ///   Looks up a localized string similar to Five bars.
         /// </summary>
         internal static string Bars {
             get {
@@ -114,7 +114,7 @@ namespace BarCodeEngine.Designer.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Bars.
+        ///   Looks up a localized string similar to Nine bars.
         /// </summary>
         internal static string Bars1 {
             get {
@@ -132,7 +132,7 @@ namespace BarCodeEngine.Designer.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Bold.
+        ///   Looks up a localized string similar to Bold (default).
         /// </summary>
         internal static string BoldDefault {
             get {
@@ -276,7 +276,7 @@ namespace BarCodeEngine.Designer.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Barcodes.
+        ///   Looks up a localized string similar to 4S Barcodes.
         /// </summary>
         internal static string SBarCodes {
             get {
@@ -285,7 +285,7 @@ namespace BarCodeEngine.Designer.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Size: {0} x {1} [PIX] or {2} x {3} [MM].
+        ///   Looks up a localized string similar to Size: {0:N} mm x {1:N} mm.
         /// </summary>
         internal static string SizeX0NMmXX1NMm {
             get {
@@ -330,7 +330,7 @@ namespace BarCodeEngine.Designer.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Spaces.
+        ///   Looks up a localized string similar to 2W Barcodes.
         /// </summary>
         internal static string WBarCodes {
             get {
@@ -339,7 +339,7 @@ namespace BarCodeEngine.Designer.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Spaces.
+        ///   Looks up a localized string similar to 4W Barcodes.
         /// </summary>
         internal static string WBarCodes1 {
             get {
