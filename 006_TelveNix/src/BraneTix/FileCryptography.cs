@@ -18,7 +18,7 @@ namespace BraneTix {
       DES descFactory = new DESCryptoServiceProvider();
       string strTmpKey = strStartKey;
       if (strTmpKey.Length < descFactory.LegalKeySizes[0].MinSize / 8) {
-        for (int i = 0; i < descFactory.LegalKeySizes[0].MinSize / 8 / strTmpKey.Length + 1; i++) {
+        for (int i = 0; i < descFactory.LegalKeySizes[0].MinSize / 8 / strStartKey.Length + 1; i++) {
           strTmpKey = strTmpKey + strStartKey;
         }
       }
@@ -72,6 +72,7 @@ namespace BraneTix {
           }
           cStream.Write(byteBuffer, 0, nBytesRead);
         }
+        cStream.Close();
       }
       catch (Exception excp) {
         objLog.ExceptionLog("FileCryptography", "FileCryptography.cs", "FileDesAlgorithm", excp.Message, bShowErrWindow);

@@ -41,7 +41,7 @@ namespace EVROVIO
 				request.Credentials = new NetworkCredential(User,Password);
 
 				//metoda WebRequestu
-				request.Method = WebRequestMethods.Ftp.PrintWorkingDirectory; //PWD - print working directory
+				request.Method = WebRequestMethods.Ftp.ListDirectory; //NLST - sent after CWD to the directory; PWD alone never fails
 
 				//ziskat odpoved servera
 				response = (FtpWebResponse)request.GetResponse();
@@ -128,7 +128,7 @@ namespace EVROVIO
 				StreamReader reader = new StreamReader(responseStream);
 
 				//parse on the base of CRLF
-				string[] buffer = reader.ReadToEnd().Split(new string[]{Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries);
+				string[] buffer = reader.ReadToEnd().Split(new string[]{"\r\n"}, StringSplitOptions.RemoveEmptyEntries);
 
 				reader.Close();
 				responseStream.Close();

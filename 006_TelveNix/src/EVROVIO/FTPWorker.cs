@@ -362,7 +362,7 @@ namespace EVROVIO
 
 					//progres indicator
 					totalRead += read;
-					percent = (int) ((100L * totalRead) / fileSize);
+					percent = (int) ((100L * totalRead) / Math.Max(fileSize, 1));
 					if (percent != percentUpdated)
 					{
 						if(percent > 100)

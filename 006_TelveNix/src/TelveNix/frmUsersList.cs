@@ -154,6 +154,9 @@ namespace TelveNix
             if(UsersManagement.dbUser.ExistLogin(user.Login,user.ID) == true)
                 {
                 UtilGui.InfoWindow("Użytkownik", "Wśród nieusuniętych użytkowników istnieje użytkownik o loginie [" + user.Login + "]. Zmień login przywracanemu użytkownikowi.");
+                user.groupsIDs.Clear();
+                if(!UsersManagement.dbUser.GetGroupIDsForUser(ref user))
+                    return;
                 frmUserAddEdit frm  = new frmUserAddEdit(false);
                 frm.UserData        = user;
                 frm.ClearLogin();
