@@ -214,7 +214,7 @@ namespace BarCodeEngine.Designer
                     chkAddCheckSum.Enabled = false;
                     break;
             }
-            ucAdvOpt1.UpdateOptions();
+            ucAdvOpt1.LoadData(info);
 
             // Option tabs are loaded before the preview is rendered.
             ActivateTabPanes();
@@ -350,6 +350,7 @@ namespace BarCodeEngine.Designer
             var activeTabs = new List<TabNavigationPage>();
 
             activeTabs.Add(tabBCList);
+            activeTabs.Add(tabText);
             if (ShowAdvanceOptions)
                 activeTabs.Add(tabAdvancedOptions);
 
@@ -483,8 +484,8 @@ namespace BarCodeEngine.Designer
             }
 
             // Any page not collected above is hidden. A type with no case here shows only the list
-            // tab, plus Advanced Options when enabled.
-            foreach (TabNavigationPage tab in tabBarCodeDesigner.Pages)
+            // and text tabs, plus Advanced Options when enabled.
+            foreach (TabNavigationPage tab in tabBarCodeDesigner.Pages.Concat(tabTexts.Pages))
             {
                 if (activeTabs.Contains(tab))
                 {

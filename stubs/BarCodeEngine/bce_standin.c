@@ -96,6 +96,7 @@ static const DEF D[] = {
   {3, 'i', O(R4S, barW), 50}, {3, 'i', O(R4S, spaceW), 65}, {3, 'i', O(R4S, asc), 180},
   {3, 'i', O(R4S, track), 130}, {3, 'i', O(R4S, desc), 180}, {3, 'i', O(R4S, pitch), 22},
   {3, 'i', O(R4S, encTable), -1}, {3, 'i', O(R4S, fcc), -1}, {3, 'i', O(R4S, fontSize), 10},
+  {3, 'i', O(R4S, size), 100},
   {4, 'i', O(RDM, xDim), 3}, {4, 'i', O(RDM, yDim), 3}, {4, 'i', O(RDM, ecc), 200},
   {4, 'i', O(RDM, symPos), 1}, {4, 'i', O(RDM, symCount), 1},
   {5, 'd', O(RMX, xDark), 1}, {5, 'd', O(RMX, vDark), 1}, {5, 'd', O(RMX, width), 28.14},
@@ -277,7 +278,7 @@ static int valid(ENG *e, const ROW *w, const BCP *b) {
 }
 
 /* The bytes drawn: the hybrid message, the text, and a stand-in check digit (byte sum mod 10) when
-   the ID must have one or may have one and m_bAddCheckSum asks; the digit goes to m_szRetCheckSum. */
+   the ID must have one or may have one and m_bCheckSum asks; the digit goes to m_szRetCheckSum. */
 static int data(const ROW *w, u8 *r, u8 *d) {
   BCP *b = (BCP *)r;
   int n = 0, i, s = 0;
@@ -289,7 +290,7 @@ static int data(const ROW *w, u8 *r, u8 *d) {
     }
   n += chars(b, d + n);
   memset(b->retCheckSum, 0, sizeof b->retCheckSum);
-  if (w->cs == MUST || (w->cs == MAY && b->addCheckSum)) {
+  if (w->cs == MUST || (w->cs == MAY && b->checkSum)) {
     for (i = 0; i < n; i++) s += d[i];
     b->retCheckSum[0] = (char)(d[n++] = (u8)('0' + s % 10));
   }

@@ -176,9 +176,26 @@ namespace DevExpress.XtraEditors.Repository
             EditFormat = new FormatInfo(owner.ShowValue);
         }
 
-        public decimal MinValue { get; set; }
+        private decimal minValue, maxValue;
 
-        public decimal MaxValue { get; set; }
+        public decimal MinValue
+        {
+            get { return minValue; }
+            set { minValue = value; KeepValueWithinLimits(); }
+        }
+
+        public decimal MaxValue
+        {
+            get { return maxValue; }
+            set { maxValue = value; KeepValueWithinLimits(); }
+        }
+
+        // A value that new limits leave outside is moved within them by the editor's Value setter.
+        private void KeepValueWithinLimits()
+        {
+            var spin = (SpinEdit)Owner;
+            spin.Value = spin.Value;
+        }
 
         public decimal Increment { get; set; }
 

@@ -41,7 +41,7 @@ namespace BarCodeEngine.Designer.Controls
                 txtModuleWidth.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 // One value serves as both minimum and spin step, so values move in steps of it.
-                decimal min = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_DOTS);
+                decimal min = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, lbcd.m_mbcp.m_nMeasureType);
                 txtModuleWidth.Properties.MinValue = min;
                 txtModuleWidth.Properties.Increment = min;
                 txtModuleHeight.Properties.MinValue = min;
@@ -72,6 +72,7 @@ namespace BarCodeEngine.Designer.Controls
         /// </summary>
         public override void ApplyChanges()
         {
+            lbcd.m_mbcp = Globals.bcd.m_16k.m_mbcp; // the shared settings as they are now, not as loaded
             // Reads the editors, not lbcd, so unapplied edits are stored here.
             lbcd.m_dModuleSizeX = Convert.ToDouble(txtModuleWidth.Value);
             lbcd.m_dModuleSizeY = Convert.ToDouble(txtModuleHeight.Value);

@@ -70,6 +70,7 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
+            lbcd.m_mbcp = Globals.bcd.m_49.m_mbcp; // the shared settings as they are now, not as loaded
             lbcd.m_fUnitMetrix = Convert.ToDouble(txtModuleWidth.Value);
             // Convert.ToInt32 rounds half to even, so 8.5 becomes 8.
             lbcd.m_nBarHeightInUnits = Convert.ToInt32(txtModuleHeight.Value);

@@ -191,6 +191,7 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
+            lbcd.m_mbcp = Globals.bcd.m_4s.m_mbcp; // the shared settings as they are now, not as loaded
             // An empty lookup leaves EditValue null, and unboxing null into the enum throws.
             lbcd.m_nFCC = (eFCC)leFCC.EditValue;
             lbcd.m_nEncodingTable = (eEncodingTable)leEncodingTable.EditValue;

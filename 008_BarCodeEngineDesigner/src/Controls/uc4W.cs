@@ -75,9 +75,9 @@ namespace BarCodeEngine.Designer.Controls
                 txtSpace4.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 txtBarCodeHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
 
-                // One step, computed in twips from the printer resolution, is also the minimum, so
-                // no width or height can be set below one step.
-                decimal increment = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_TWIPS);
+                // One step, one printer dot in the unit the values are shown in, is also the
+                // minimum, so no width or height can be set below one step.
+                decimal increment = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, lbcd.m_mbcp.m_nMeasureType);
 
                 txtBar1.Properties.MinValue = increment;
                 txtBar1.Properties.Increment = increment;

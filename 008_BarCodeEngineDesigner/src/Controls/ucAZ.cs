@@ -63,6 +63,7 @@ namespace BarCodeEngine.Designer.Controls {
     /// 99.
     /// </summary>
     public override void ApplyChanges() {
+      lbcd.m_mbcp = Globals.bcd.m_az.m_mbcp; // the shared settings as they are now, not as loaded
       lbcd.m_nModuleSize = AppUtils.Get_pix_from_mm(txtModuleSize.Value, lbcd.m_mbcp.m_nPrinterResolution);
       lbcd.m_nECPlusCharacters = Convert.ToInt32(txtCheckCodewords.Value);
       lbcd.m_nErrorCorrection = Convert.ToInt32(txtECC.Value);

@@ -146,6 +146,7 @@ namespace BarCodeEngine.Designer.Controls
         /// </summary>
         public override void ApplyChanges()
         {
+            this.lbcd.m_mbcp = Globals.bcd.m_azm.m_mbcp; // the shared settings as they are now, not as loaded
             this.lbcd.m_dModuleSizeX = Convert.ToDouble(this.txtModuleWidth.Value);
             this.lbcd.m_dModuleSizeY = Convert.ToDouble(this.txtModuleHeight.Value);
             // EditValue must hold an eAZM_HostCodeType here, or the cast throws.

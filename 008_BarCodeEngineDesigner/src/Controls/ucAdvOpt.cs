@@ -50,6 +50,7 @@ namespace BarCodeEngine.Designer.Controls {
 
     void ucAdvOpt_Load(object sender, EventArgs e) {
       LoadAdvancedOptions();
+      UpdateOptions();
     }
 
     #endregion
@@ -63,7 +64,7 @@ namespace BarCodeEngine.Designer.Controls {
 
 
     void BindValuesToControls() {
-      chkHalfdotting.Checked = Globals.bcd.mbcp.m_bHalfdotting > 0;
+      chkHalfdotting.Checked = lbcd.m_bHalfdotting > 0;
 
       UpdateOptions();
 
@@ -78,7 +79,7 @@ namespace BarCodeEngine.Designer.Controls {
         var item = o as DevExpress.XtraEditors.Controls.CheckedListBoxItem;
         // An item is checked when its bit is set, e.g. options 0x0041 checks the items for 0x1 and
         // 0x40.
-        CheckState state = ((Globals.bcd.mbcp.m_nOptions & Convert.ToInt32(item.Value)) > 0) ?
+        CheckState state = ((lbcd.m_nOptions & Convert.ToInt32(item.Value)) > 0) ?
                             CheckState.Checked : CheckState.Unchecked;
         item.CheckState = state;
       }
@@ -87,8 +88,7 @@ namespace BarCodeEngine.Designer.Controls {
 
 
     /// <summary>
-    /// Runs on Load, so the list is empty until then and UpdateOptions called earlier checks
-    /// nothing.
+    /// Runs on Load, so the list is empty until then; Load checks the items afterwards.
     /// </summary>
     void LoadAdvancedOptions() {
       foreach(var option in advOptions) {

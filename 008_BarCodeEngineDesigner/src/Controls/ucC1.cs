@@ -51,7 +51,7 @@ namespace BarCodeEngine.Designer.Controls
                 this.txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 // Minimum and step follow the printer resolution and replace the designer's fixed
                 // values.
-                decimal d = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MODULES);
+                decimal d = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, lbcd.m_mbcp.m_nMeasureType);
                 this.txtModuleWidth.Properties.MinValue = d;
                 this.txtModuleWidth.Properties.Increment = d;
                 this.txtModuleHeight.Properties.MinValue = d;
@@ -83,6 +83,7 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
+            lbcd.m_mbcp = Globals.bcd.m_c1.m_mbcp; // the shared settings as they are now, not as loaded
             lbcd.m_dModuleSizeX = Convert.ToDouble(txtModuleWidth.Value);
             lbcd.m_dModuleSizeY = Convert.ToDouble(txtModuleHeight.Value);
             lbcd.m_eVersion = (eCodeOneVersions)leVersion.EditValue;

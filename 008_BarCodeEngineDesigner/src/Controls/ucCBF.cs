@@ -59,15 +59,15 @@ namespace BarCodeEngine.Designer.Controls
                 LoadCols();
                 LoadSize();
 
-                // Sizes are always shown in inches with three decimals, replacing the designer's
-                // four-decimal format.
-                txtBar1.Properties.DisplayFormat.FormatString = @"{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.mt_INCHES);
-                txtModuleHeight.Properties.DisplayFormat.FormatString = @"{0:0.000} " + GlobalConsts.GetUnit(eMeasureTypes.mt_INCHES);
+                // Sizes are shown in their measure type with three decimals, replacing the
+                // designer's four-decimal format.
+                txtBar1.Properties.DisplayFormat.FormatString = @"{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
+                txtModuleHeight.Properties.DisplayFormat.FormatString = @"{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
 
                 // One step derived from the printer resolution serves as both the minimum and the
                 // spin step for both sizes. This replaces the designer's 0.0001 minimum and 0.01
                 // step.
-                var increment = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_INCHES);
+                var increment = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, lbcd.m_mbcp.m_nMeasureType);
                 txtBar1.Properties.MinValue = increment;
                 txtBar1.Properties.Increment = increment;
                 txtModuleHeight.Properties.MinValue = increment;
@@ -146,6 +146,7 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
+            lbcd.m_mbcp = Globals.bcd.m_cf.m_mbcp; // the shared settings as they are now, not as loaded
             lbcd.m_dModuleSizeX = Convert.ToDouble(txtBar1.Value);
             lbcd.m_dModuleSizeY = Convert.ToDouble(txtModuleHeight.Value);
             lbcd.m_nRows = Convert.ToInt32(leRows.EditValue);

@@ -53,7 +53,7 @@ namespace BarCodeEngine.Designer.Controls
 
                 // The same printer-resolution step serves as both the minimum and the spin
                 // increment of both module editors.
-                decimal min_val = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_DOTS);
+                decimal min_val = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, this.lbcd.m_mbcp.m_nMeasureType);
                 txtModuleWidth.Properties.MinValue = min_val;
                 txtModuleWidth.Properties.Increment = min_val;
                 txtModuleHeight.Properties.MinValue = min_val;
@@ -96,6 +96,7 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
+            this.lbcd.m_mbcp = Globals.bcd.m_cc.m_mbcp; // the shared settings as they are now, not as loaded
             this.lbcd.m_dModuleSizeX = Convert.ToDouble(txtModuleWidth.Value);
             this.lbcd.m_dModuleSizeY = Convert.ToDouble(txtModuleHeight.Value);
             // Unboxing requires EditValue to hold an eCC_ChanelNumber; a null EditValue makes this

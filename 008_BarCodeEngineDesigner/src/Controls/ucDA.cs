@@ -67,6 +67,7 @@ namespace BarCodeEngine.Designer.Controls
 
 		public override void ApplyChanges()
 		{
+			lbcd.m_mbcp = Globals.bcd.m_da.m_mbcp; // the shared settings as they are now, not as loaded
 			lbcd.m_dModuleSizeX		= Convert.ToDouble(this.txtModuleWidth.Value);
 			lbcd.m_dModuleSizeY		= Convert.ToDouble(this.txtModuleHeight.Value);
 

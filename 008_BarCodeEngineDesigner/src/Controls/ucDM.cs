@@ -151,6 +151,7 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
+            lbcd.m_mbcp = Globals.bcd.m_dm.m_mbcp; // the shared settings as they are now, not as loaded
             lbcd.m_nXDim = AppUtils.Get_pix_from_mm(txtModuleWidth.Value, lbcd.m_mbcp.m_nPrinterResolution);
             lbcd.m_nYDim = AppUtils.Get_pix_from_mm(txtModuleHeight.Value, lbcd.m_mbcp.m_nPrinterResolution);
             Size s = (Size) leSize.EditValue;

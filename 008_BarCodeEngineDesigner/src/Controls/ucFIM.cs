@@ -60,6 +60,7 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
+            lbcd.m_mbcp = Globals.bcd.m_fim.m_mbcp; // the shared settings as they are now, not as loaded
             lbcd.m_dBar1 = Convert.ToDouble(txtBar1.Value);
             lbcd.m_dSpace1 = Convert.ToDouble(txtSpace1.Value);
             lbcd.m_dHeight = Convert.ToDouble(txtBarCodeHeight.Value);

@@ -141,6 +141,7 @@ namespace BarCodeEngine.Designer.Controls
         /// </summary>
         public override void ApplyChanges()
         {
+            lbcd.m_mbcp = Globals.bcd.m_gm.m_mbcp; // the shared settings as they are now, not as loaded
             lbcd.m_dXDim = Convert.ToDouble (txtModuleWidth.Value);
             lbcd.m_dYDim = Convert.ToDouble(txtModuleHeight.Value);
             lbcd.m_nVersion = Convert.ToInt32 (leVersion.EditValue);

@@ -82,6 +82,7 @@ namespace BarCodeEngine.Designer.Controls
 
 		public override void ApplyChanges()
 		{
+			this.lbcd.m_mbcp = Globals.bcd.m_4s.m_mbcp; // the shared settings as they are now, not as loaded
 			this.lbcd.m_nBarCodeSize = Convert.ToInt32(this.txtBarCodeSize.Value);
 			// Uses the editor's size, not lbcd, so both factors come from current input;
 			// Convert.ToInt32 rounds halves to even.

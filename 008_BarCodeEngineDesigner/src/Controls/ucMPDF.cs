@@ -115,6 +115,7 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
+            lbcd.m_mbcp = Globals.bcd.m_mpdf.m_mbcp; // the shared settings as they are now, not as loaded
             lbcd.m_dModuleSizeX = Convert.ToDouble(txtModuleWidth.Value);
             lbcd.m_dModuleSizeY = Convert.ToDouble(txtModuleHeight.Value);
             // An empty lookup converts to 0, which the lists treat as Auto.

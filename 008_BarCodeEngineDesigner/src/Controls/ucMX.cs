@@ -67,6 +67,7 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
+            lbcd.m_mbcp = Globals.bcd.m_mx.m_mbcp; // the shared settings as they are now, not as loaded
             // An empty lookup converts to 0, which is not one of the listed modes.
             lbcd.m_nMode = Convert.ToInt32(leMode.EditValue);
 

@@ -198,6 +198,7 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
+            lbcd.m_mbcp = Globals.bcd.m_pdf.m_mbcp; // the shared settings as they are now, not as loaded
             lbcd.m_nXDim = Utils.AppUtils.Get_pix_from_mm(txtBar1.Value, lbcd.m_mbcp.m_nPrinterResolution);
             lbcd.m_nXDimWhite = Utils.AppUtils.Get_pix_from_mm(txtSpace1.Value, lbcd.m_mbcp.m_nPrinterResolution);
             lbcd.m_nXDelta = Utils.AppUtils.Get_pix_from_mm(txtBarDelta.Value, lbcd.m_mbcp.m_nPrinterResolution);

@@ -43,6 +43,7 @@ namespace BarCodeEngine.Designer.Controls {
         }
 
         public override void ApplyChanges() {
+            lbcd.m_mbcp = Globals.bcd.m_pn.m_mbcp; // the shared settings as they are now, not as loaded
             // m_dSpace1 is reset to 0 on every apply, even right after Default has copied the
             // engine's value.
             lbcd.m_dSpace1 = 0;

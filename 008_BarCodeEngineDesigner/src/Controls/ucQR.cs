@@ -78,7 +78,8 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
-            // Converts millimetres back to pixels at the same resolution used when loading.
+            this.lbcd.m_mbcp = Globals.bcd.m_qr.m_mbcp; // the shared settings as they are now, not as loaded
+            // Converts millimetres back to pixels at the current resolution.
             this.lbcd.m_nModuleSize = Designer.Utils.AppUtils.Get_pix_from_mm(this.txtModuleWidth.Value, this.lbcd.m_mbcp.m_nPrinterResolution);
             this.lbcd.m_enErrCorrLevel = (BarCodeEngine.Wrapper.QR_ERR_CORR_LEVELS) this.leECL.EditValue;
             this.lbcd.m_enMode = (BarCodeEngine.Wrapper.QR_MODES) this.leMode.EditValue;
@@ -117,14 +118,12 @@ namespace BarCodeEngine.Designer.Controls
 
         private void EnableControls()
         {
-            // For this barcode ID, module width, ECL and model are locked; mode and version stay
-            // editable.
-            if (((int) Globals.bcd.mbcp.m_nBarCodeID) == 0x2f9)
-            {
-                this.txtModuleWidth.Enabled = false;
-                this.leECL.Enabled = false;
-                this.leModel.Enabled = false;
-            }
+            // For this barcode ID, module width, ECL and model are locked, and for the others
+            // editable again; mode and version stay editable.
+            bool locked = ((int) Globals.bcd.mbcp.m_nBarCodeID) == 0x2f9;
+            this.txtModuleWidth.Enabled = !locked;
+            this.leECL.Enabled = !locked;
+            this.leModel.Enabled = !locked;
         }
 
         private void leECL_EditValueChanged(object sender, EventArgs e)

@@ -89,6 +89,7 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
+            lbcd.m_mbcp = Globals.bcd.m_sc.m_mbcp; // the shared settings as they are now, not as loaded
             lbcd.m_dModuleSizeX = System.Convert.ToDouble(this.txtModuleWidth.Value);
             lbcd.m_dModuleSizeY = System.Convert.ToDouble(this.txtModuleHeight.Value);
             lbcd.m_nNumberOfPacketsPerRow = System.Convert.ToInt32(this.txtNoOfPackets.Value);
