@@ -22,6 +22,15 @@ namespace FastColoredTextBoxNS
 
         public new event EventHandler<TextChangedEventArgs> TextChanged;
 
+        /// <summary>
+        /// The text stands on a grid of CharWidth by CharHeight, so the editor's font is a fixed-width
+        /// one (its bold takes the same width, which the box's layout under Mono needs).
+        /// </summary>
+        public FastColoredTextBox()
+        {
+            Font = new Font(FontFamily.GenericMonospace, 9.75f);
+        }
+
         public bool AllowMacroRecording { get; set; }
 
         public char[] AutoCompleteBracketsList { get; set; }
