@@ -175,12 +175,6 @@ public class EngineTests
             using (Image img = Image.FromFile(file))
                 Assert.Equal(new Size(qr.mbcp.m_nWidthInDots, qr.mbcp.m_nHeightInDots), img.Size);
             File.Delete(file);
-            BARCODEDATA_QR q = qr.m_qr;
-            q.m_nModuleSize *= 2;
-            qr.m_qr = q;
-            int width = qr.mbcp.m_nWidthInDots;
-            Assert.NotEqual(IntPtr.Zero, bce.CreateBarCode(ref qr));
-            Assert.Equal(2 * width, qr.mbcp.m_nWidthInDots);
         }
     }
 

@@ -226,15 +226,15 @@ static int idx(int id) {
 /* The type from the ID's numeric group (the bases of eBarCodeIDs). */
 static int group(int id) {
   static const short G[][2] = {{0, 0}, {100, 1}, {200, 2}, {250, 19}, {300, 3}, {400, 4}, {500, 5},
-    {600, 7}, {700, 6}, {750, 8}, {751, 11}, {760, 9}, {770, 10}, {780, 12}, {790, 13}, {800, 14},
-    {810, 15}, {811, 20}, {820, 17}, {830, 18}, {840, 16}, {841, 21}};
+    {600, 7}, {700, 6}, {750, 8}, {751, 11}, {752, 8}, {760, 9}, {770, 10}, {780, 12}, {790, 13},
+    {800, 14}, {810, 15}, {811, 20}, {820, 17}, {830, 18}, {840, 16}, {841, 21}};
   int t = -1;
-  for (int i = 0; i < 22; i++)
+  for (int i = 0; i < (int)(sizeof G / sizeof *G); i++)
     if (id >= G[i][0]) t = G[i][1];
   return t;
 }
 
-/* Valid characters of a class; an empty set (class 'A') lets every byte but 0 through. */
+/* Valid characters of a class; an empty set (class 'A') lets every byte through. */
 static void charset(char cls, char *out) {
   const char *s = cls == 'N' ? "0123456789" : cls == '3' ? "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ -.$/+%"
     : cls == 'C' ? "0123456789-$:/.+ABCD" : cls == 'E' ? "0123456789-" : cls == 'H' ? "0123456789ABCDEF"
