@@ -72,8 +72,7 @@ namespace BarCodeEngine.Designer
 
         /// <summary>
         /// One printer dot expressed in the given unit, rounded to 4 decimals as AppUtils.Get_mm
-        /// does: at 300 dpi 0.0847 mm or 0.0033 in. Dots and modules count whole, so their step
-        /// is 1.
+        /// does: at 300 dpi 0.0847 mm or 0.0033 in. Dots count whole, so their step is 1.
         /// </summary>
         public static decimal GetMinIncrement(int printerResolution, eMeasureTypes measureType)
         {
@@ -94,9 +93,6 @@ namespace BarCodeEngine.Designer
                     break;
                 case eMeasureTypes.mt_CM:
                     unitsPerInch = 2.54M;
-                    break;
-                case eMeasureTypes.mt_TWIPS:
-                    unitsPerInch = 1440M;
                     break;
                 default:
                     return 1;

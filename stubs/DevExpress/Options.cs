@@ -1,7 +1,7 @@
 // Plain stand-in for the commercial WinForms control suite that the barcode designer (008) is built on,
 // written from the designer's callers: the editors' Properties objects, the appearance, format, mask and
 // image options, the list items and buttons, and the enums that 008's code and .resx values name. Types a
-// .resx holds are enums (read by their names), [Serializable] or convertible from bytes.
+// .resx holds are enums, read by their names.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -460,8 +460,8 @@ namespace DevExpress.Utils
     public enum DefaultBoolean { Default, True, False }
 
     /// <summary>
-    /// How a value is shown: FormatString is a composite format ("{0:0.000} mm") or a plain one
-    /// ("0.000"); with none the value's own text. A change of FormatString is passed on to the editor.
+    /// How a value is shown: FormatString is a composite format ("{0:0.000} mm"); with none the value's
+    /// own text. A change of FormatString is passed on to the editor.
     /// </summary>
     public class FormatInfo
     {
@@ -485,7 +485,7 @@ namespace DevExpress.Utils
         {
             if (string.IsNullOrEmpty(formatString))
                 return Convert.ToString(value, CultureInfo.CurrentCulture);
-            return string.Format(formatString.Contains("{") ? formatString : "{0:" + formatString + "}", value);
+            return string.Format(formatString, value);
         }
     }
 
@@ -554,33 +554,10 @@ namespace DevExpress.Utils
 namespace DevExpress.Utils.Svg
 {
     /// <summary>
-    /// A vector image for a button, kept as its bytes and not drawn. A .resx can hold it serialized or
-    /// as the bytes of the file.
+    /// A vector image for a button; kept only, not drawn (no .resx of 008 holds one).
     /// </summary>
-    [Serializable]
-    [TypeConverter(typeof(SvgImageConverter))]
     public class SvgImage
     {
-        public SvgImage(byte[] data)
-        {
-            Data = data;
-        }
-
-        public byte[] Data { get; private set; }
-    }
-
-    public class SvgImageConverter : TypeConverter
-    {
-        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
-        {
-            return sourceType == typeof(byte[]) || base.CanConvertFrom(context, sourceType);
-        }
-
-        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
-        {
-            var data = value as byte[];
-            return data != null ? new SvgImage(data) : base.ConvertFrom(context, culture, value);
-        }
     }
 }
 

@@ -17,7 +17,6 @@ namespace FastColoredTextBoxNS
     /// </summary>
     public class FastColoredTextBox : RichTextBox, ISupportInitialize
     {
-        private string lastText = "";
         private TextAreaBorderType textAreaBorder;
 
         public new event EventHandler<TextChangedEventArgs> TextChanged;
@@ -73,25 +72,12 @@ namespace FastColoredTextBoxNS
         void ISupportInitialize.EndInit() { }
 
         /// <summary>
-        /// The changed range covers the whole lines around the part of the text that differs from before.
+        /// The changed range is the whole text, which holds the part that changed.
         /// </summary>
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            string text = Text;
-            int start = 0;
-            while (start < text.Length && start < lastText.Length && text[start] == lastText[start])
-                start++;
-            int end = text.Length, oldEnd = lastText.Length;
-            while (end > start && oldEnd > start && text[end - 1] == lastText[oldEnd - 1])
-            {
-                end--;
-                oldEnd--;
-            }
-            lastText = text;
-            start = start == 0 ? 0 : text.LastIndexOf('\n', start - 1) + 1;
-            end = text.IndexOf('\n', end);
-            TextChanged?.Invoke(this, new TextChangedEventArgs(new Range(this, start, end < 0 ? text.Length : end)));
+            TextChanged?.Invoke(this, new TextChangedEventArgs(new Range(this, 0, Text.Length)));
         }
 
         /// <summary>

@@ -47,10 +47,10 @@ namespace BarCodeEngine.Wrapper
     public enum eGM_FunctionTypes { eGM_FT_AUTO = 0, eGM_FT_FNC1_GS1 = 8, eGM_FT_FNC1_AIM = 11, eGM_FT_FNC2 = 9, eGM_FT_FNC3 = 10, eGM_FT_ECI = 12 };
     public enum eJustifyStyle { js_Left, js_Center, js_Right };
     /// <summary>
-    /// The first five are the engine's units. mt_DOTS (printer dots), mt_TWIPS and mt_MODULES
-    /// are units the designer only asks GlobalConsts.GetMinIncrement for.
+    /// The first five are the engine's units. mt_DOTS (printer dots) is a unit the designer only
+    /// asks GlobalConsts.GetMinIncrement for.
     /// </summary>
-    public enum eMeasureTypes { mt_MM, mt_INCHES, mt_100THSMM, mt_POINTS, mt_CM, mt_DOTS, mt_TWIPS, mt_MODULES };
+    public enum eMeasureTypes { mt_MM, mt_INCHES, mt_100THSMM, mt_POINTS, mt_CM, mt_DOTS };
     public enum eSerializeType { stLoad, stSave };
 
     /// <summary>
