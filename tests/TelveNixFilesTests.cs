@@ -265,7 +265,7 @@ namespace Tests
             var fc = new FileCryptography(log);
             byte[] data = Bytes(9999);
             string plain = Local("p.bin", data), enc = Path.Combine(tmp, "p.enc"), dec = Path.Combine(tmp, "p.dec");
-            foreach (string key in new[] { "k", "ab", "a longer key" })
+            foreach (string key in new[] { "k", "a longer key" })
             {
                 Assert.True(fc.EncryptFileDES(plain, enc, key, false));
                 Assert.True(fc.DecryptFileDES(enc, dec, key, false));

@@ -22,6 +22,7 @@ namespace Tests
         readonly Process server;
         readonly Log log;
         readonly Database db;
+        readonly string host;
 
         public TelveNixUsersTests()
         {
@@ -33,7 +34,8 @@ namespace Tests
             string line = server.StandardOutput.ReadLine() ?? "";
             Assert.StartsWith("listening on 127.0.0.1:", line);
             log = new Log(Path.Combine(dir, "log.txt"));
-            db = new Database("sa", "sa-pw", "127.0.0.1," + line.Substring(line.LastIndexOf(':') + 1), "TelveNix", false, 5, log);
+            host = "127.0.0.1," + line.Substring(line.LastIndexOf(':') + 1);
+            db = new Database("sa", "sa-pw", host, "TelveNix", false, 5, log);
         }
 
         public void Dispose()
@@ -98,6 +100,19 @@ namespace Tests
             foreach (ListViewItem i in Ui.Find<ListView>(f, list).Items)
                 if (i.Text == text)
                     i.Checked = on;
+        }
+
+        [Fact]
+        public void DatabaseReadsItsVersionAndReportsErrors()
+        {
+            Database.Version v = db.GetVersion();
+            Assert.Equal("1.0.0", v.nDB_1 + "." + v.nDB_2 + "." + v.nDB_3);
+            Assert.False(db.ExecuteNonQuery("UPDATE SHE_Missing SET x=1"));
+            Assert.Contains("Invalid object name 'SHE_Missing'", db.GetLastError());
+
+            var wrong = new Database("sa", "wrong", host, "TelveNix", false, 5, log);
+            Assert.Null(wrong.GetConnectionSilent());
+            Assert.Contains("Login failed for user 'sa'.", wrong.GetLastError());
         }
 
         [Fact]

@@ -7,7 +7,6 @@
 using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
-using System.Numerics;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -90,7 +89,6 @@ static class Program {
           case 1: ses.Batch(o, Encoding.Unicode.GetString(m, hdr, m.Length - hdr)); break;
           case 3: ses.Rpc(o, new Rd(m, hdr)); break;
           case 0x0E: ses.TranRequest(o, new Rd(m, hdr)); break;
-          case 6: o.Done(0xFD, 0x20, 0, 0); break; // attention: everything is answered already
           default: return;
         }
         t.Send(o.Finish());
@@ -182,18 +180,16 @@ sealed class Out {
 
   public void Error(SqlError e) {
     const string srv = "TdsServer";
-    string msg = e.Message.Length > 4000 ? e.Message[..4000] : e.Message;
+    string msg = e.Message;
     U8(0xAA); U16(4 + 1 + 1 + 2 + 2 * msg.Length + 1 + 2 * srv.Length + 1 + 4);
     I32(e.Number); U8(1); U8(e.Class);
     U16(msg.Length); Raw(Encoding.Unicode.GetBytes(msg)); BStr(srv); BStr(""); I32(1);
   }
 
-  // token: 0xFD DONE, 0xFE DONEPROC, 0xFF DONEINPROC; status 0x2 error, 0x10 count valid, 0x20 attention
+  // token: 0xFD DONE, 0xFE DONEPROC, 0xFF DONEINPROC; status 0x2 error, 0x10 count valid
   public void Done(int token, int status, int cmd, long count) {
     U8(token); done = m.Position; U16(status | 1); U16(cmd); I64(count);
   }
-
-  public void ReturnStatus(int v) { U8(0x79); I32(v); }
 
   public byte[] Finish() {
     if (done < 0 || done + 12 != m.Length) Done(0xFD, 0, 0, 0);
@@ -202,7 +198,7 @@ sealed class Out {
     return b;
   }
 
-  enum T { I1, I2, I4, I8, Bit, Flt, Date, Str, StrMax, Bin, BinMax }
+  enum T { I2, I4, Str }
 
   // A result set: COLMETADATA with the column types taken from the declared types (or the values), then the rows.
   public void Result(Sqlite.Res r) {
@@ -213,15 +209,9 @@ sealed class Out {
     for (int c = 0; c < n; c++) {
       ts[c] = Pick(r.Decl[c], r.Rows, c);
       o.I32(0); o.U16(1); // user type, flags: nullable
-      o.U8(ts[c] switch { T.Bit => 0x68, T.Flt => 0x6D, T.Date => 0x6F, T.Str or T.StrMax => 0xE7, T.Bin or T.BinMax => 0xA5, _ => 0x26 });
-      switch (ts[c]) {
-        case T.Str or T.Bin: o.U16(8000); break;
-        case T.StrMax or T.BinMax: o.U16(0xFFFF); break;
-        default: o.U8(Len(ts[c])); break;
-      }
-      if (ts[c] is T.Str or T.StrMax) o.Raw(Coll);
-      string name = r.Names[c] ?? "";
-      o.BStr(name.Length > 128 ? "" : name);
+      if (ts[c] == T.Str) { o.U8(0xE7); o.U16(8000); o.Raw(Coll); }
+      else { o.U8(0x26); o.U8(ts[c] == T.I2 ? 2 : 4); }
+      o.BStr(r.Names[c] ?? "");
     }
     foreach (var row in r.Rows) {
       o.U8(0xD1);
@@ -230,158 +220,53 @@ sealed class Out {
     Raw(o.m.ToArray());
   }
 
-  static int Len(T t) => t switch { T.I1 or T.Bit => 1, T.I2 => 2, T.I4 => 4, _ => 8 };
-
+  // nvarchar for text columns and text values (IsNull(Phone, ''), a + b), smallint as declared, else int.
   static T Pick(string decl, List<object[]> rows, int c) {
-    bool Any(Func<object, bool> f) => rows.Any(r => r[c] != null && f(r[c]));
     string d = (decl ?? "").ToUpperInvariant();
-    if (d.Length == 0) d = Any(v => v is string) ? "TEXT" : Any(v => v is double) ? "FLOAT" : Any(v => v is byte[]) ? "BLOB" : "INT";
-    if (d.Contains("CHAR") || d.Contains("TEXT") || d.Contains("CLOB") || d.Contains("UNIQUEIDENTIFIER") || d.Contains("XML"))
-      return Any(v => Text(v).Length > 4000) ? T.StrMax : T.Str;
-    if (d.Contains("BIN") || d.Contains("BLOB") || d.Contains("IMAGE")) return Any(v => Bytes(v).Length > 8000) ? T.BinMax : T.Bin;
-    if (d.Contains("DATE") || d.Contains("TIME")) return T.Date;
-    if (d.StartsWith("BIT")) return T.Bit;
-    if (d.Contains("REAL") || d.Contains("FLOA") || d.Contains("DOUB") || d.Contains("DEC") || d.Contains("NUM") || d.Contains("MONEY")) return T.Flt;
-    if (d.StartsWith("TINYINT")) return T.I1;
-    if (d.StartsWith("SMALLINT")) return T.I2;
-    return d.StartsWith("BIGINT") || Any(v => Int(v) is < int.MinValue or > int.MaxValue) ? T.I8 : T.I4;
-  }
-
-  static string Text(object v) => v is byte[] b ? Convert.ToHexString(b) : Convert.ToString(v, CultureInfo.InvariantCulture);
-  static byte[] Bytes(object v) => v as byte[] ?? Encoding.UTF8.GetBytes(Text(v));
-
-  static long Int(object v) {
-    if (v is long l) return l;
-    if (v is double d) return (long)d;
-    if (v is string s && long.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out l)) return l;
-    throw new SqlError(245, $"Conversion failed when converting the value '{Text(v)}' to data type int.");
+    if (d.Contains("CHAR") || d.Length == 0 && rows.Any(r => r[c] is string)) return T.Str;
+    return d.StartsWith("SMALLINT") ? T.I2 : T.I4;
   }
 
   void Value(T t, object v) {
-    if (v == null) {
-      if (t is T.Str or T.Bin) U16(0xFFFF); else if (t is T.StrMax or T.BinMax) I64(-1); else U8(0);
-      return;
-    }
-    switch (t) {
-      case T.I1 or T.I2 or T.I4 or T.I8: {
-        long l = Int(v);
-        int len = Len(t);
-        if (len < 8 && (t == T.I1 ? l is < 0 or > 255 : l != (len == 2 ? (short)l : (int)l)))
-          throw new SqlError(220, $"Arithmetic overflow error for data type {t}, value = {l}.");
-        U8(len);
-        for (int i = 0; i < len; i++) U8((int)(l >> 8 * i));
-        break;
-      }
-      case T.Bit: U8(1); U8(Int(v) != 0 ? 1 : 0); break;
-      case T.Flt: U8(8); Raw(BitConverter.GetBytes(Convert.ToDouble(v, CultureInfo.InvariantCulture))); break;
-      case T.Date: {
-        if (!DateTime.TryParse(Text(v), CultureInfo.InvariantCulture, DateTimeStyles.None, out var dt))
-          throw new SqlError(241, $"Conversion failed when converting date and/or time from character string '{Text(v)}'.");
-        U8(8); I32((dt.Date - new DateTime(1900, 1, 1)).Days); I32((int)Math.Min(25919999, Math.Round(dt.TimeOfDay.TotalMilliseconds * 0.3)));
-        break;
-      }
-      default: {
-        var b = t is T.Str or T.StrMax ? Encoding.Unicode.GetBytes(Text(v)) : Bytes(v);
-        if (t is T.Str or T.Bin) { U16(b.Length); Raw(b); break; }
-        I64(b.Length);
-        if (b.Length > 0) { I32(b.Length); Raw(b); }
-        I32(0);
-        break;
-      }
+    if (t == T.Str) {
+      if (v == null) { U16(0xFFFF); return; }
+      var b = Encoding.Unicode.GetBytes(Convert.ToString(v, CultureInfo.InvariantCulture));
+      U16(b.Length); Raw(b);
+    } else if (v == null) {
+      U8(0);
+    } else {
+      long l = Convert.ToInt64(v, CultureInfo.InvariantCulture);
+      if (t == T.I2) { U8(2); U16((int)l); } else { U8(4); I32((int)l); }
     }
   }
 }
 
-// Reads a request: the RPC parameters in the types SqlClient sends, and the transaction manager requests.
+// Reads a request: the RPC parameters in the types SqlClient sends for 006's parameters (int, nvarchar).
 sealed class Rd {
   readonly byte[] d;
   public int P;
   public Rd(byte[] data, int at) { d = data; P = at; }
   public bool End => P >= d.Length;
-  public byte Peek => d[P];
   public int U8() => d[P++];
   public int U16() { P += 2; return BitConverter.ToUInt16(d, P - 2); }
   public int I32() { P += 4; return BitConverter.ToInt32(d, P - 4); }
-  public long I64() { P += 8; return BitConverter.ToInt64(d, P - 8); }
   public byte[] Bytes(int n) { P += n; return d[(P - n)..P]; }
   public string Str(int chars) => Encoding.Unicode.GetString(Bytes(2 * chars));
   public string BStr() => Str(U8());
 
-  static string Dt(DateTime t) => t.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
-  static readonly DateTime D1900 = new(1900, 1, 1);
-
   public object Value() {
     int t = U8();
     switch (t) {
-      case 0x1F: return null;
-      case 0x30 or 0x32: return (long)U8();
-      case 0x34: return (long)(short)U16();
-      case 0x38: return (long)I32();
-      case 0x7F: return I64();
-      case 0x3B or 0x3E or 0x3A or 0x3D or 0x7A or 0x3C: return Fixed(t, t is 0x3B or 0x3A or 0x7A ? 4 : 8);
-      case 0x26 or 0x68 or 0x6D or 0x6F or 0x6E or 0x24: {
+      case 0x26:
         U8();
-        int len = U8();
-        return len == 0 ? null : Fixed(t, len);
-      }
-      case 0x6A or 0x6C: {
-        U8(); U8();
-        int scale = U8(), len = U8();
-        if (len == 0) return null;
-        int sign = U8();
-        double v = (double)new BigInteger(Bytes(len - 1), isUnsigned: true) / Math.Pow(10, scale);
-        return sign == 1 ? v : -v;
-      }
-      case 0x28: {
-        int len = U8();
-        return len == 0 ? null : DateTime.MinValue.AddDays(U8() | U8() << 8 | U8() << 16).ToString("yyyy-MM-dd");
-      }
-      case 0x2A: {
-        int scale = U8(), len = U8();
-        if (len == 0) return null;
-        var tb = Bytes(len - 3);
-        long units = 0;
-        for (int i = tb.Length - 1; i >= 0; i--) units = units << 8 | tb[i];
-        return Dt(DateTime.MinValue.AddDays(U8() | U8() << 8 | U8() << 16).AddTicks(units * (long)Math.Pow(10, 7 - scale)));
-      }
-      case 0xE7 or 0xEF or 0xA7 or 0xAF or 0xA5 or 0xAD: {
-        int max = U16();
-        if (t is not (0xA5 or 0xAD)) Bytes(5);
-        byte[] b;
-        if (max == 0xFFFF) {
-          if (I64() == -1) return null;
-          var ms = new MemoryStream();
-          for (int n; (n = I32()) > 0;) ms.Write(Bytes(n));
-          b = ms.ToArray();
-        } else {
-          int n = U16();
-          if (n == 0xFFFF) return null;
-          b = Bytes(n);
-        }
-        return t is 0xA5 or 0xAD ? b : t is 0xE7 or 0xEF ? Encoding.Unicode.GetString(b) : Encoding.Latin1.GetString(b);
-      }
-      case 0x63 or 0x23 or 0x22: {
-        I32();
-        if (t != 0x22) Bytes(5);
-        int n = I32();
-        if (n < 0) return null;
-        var b = Bytes(n);
-        return t == 0x22 ? b : t == 0x63 ? Encoding.Unicode.GetString(b) : Encoding.Latin1.GetString(b);
+        return U8() == 0 ? null : (long)I32();
+      case 0xE7: {
+        U16();
+        Bytes(5);
+        int n = U16();
+        return n == 0xFFFF ? null : Encoding.Unicode.GetString(Bytes(n));
       }
     }
     throw new SqlError(8016, $"Parameter type 0x{t:X2} is not supported by this server.");
-  }
-
-  object Fixed(int t, int len) {
-    switch (t) {
-      case 0x26: return len switch { 1 => (long)U8(), 2 => (long)(short)U16(), 4 => (long)I32(), _ => I64() };
-      case 0x68: return (long)U8();
-      case 0x6D or 0x3B or 0x3E: return len == 4 ? BitConverter.ToSingle(Bytes(4)) : BitConverter.ToDouble(Bytes(8));
-      case 0x6F or 0x3A or 0x3D:
-        if (len == 4) return Dt(D1900.AddDays(U16()).AddMinutes(U16()));
-        return Dt(D1900.AddDays(I32()).AddMilliseconds(Math.Round((uint)I32() / 0.3)));
-      case 0x6E or 0x7A or 0x3C: return len == 4 ? I32() / 10000.0 : ((long)I32() << 32 | (uint)I32()) / 10000.0;
-      default: return new Guid(Bytes(16)).ToString();
-    }
   }
 }
