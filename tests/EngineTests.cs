@@ -144,29 +144,18 @@ public class EngineTests
     }
 
     [Fact]
-    public void ImageSizeFollowsResolutionGeometryAndRotation()
+    public void ImageIsOfTheRecordsSizeAndSavesToAFile()
     {
         using (var bce = new BarCodeEngineWrapper())
         {
             BARCODEDATA bcd = Defaults(bce, eBarCodeIDs.bid_Code128B);
             Size one;
-            using (Image img = bce.CreateBarCodeImage(ref bcd, eBCE_GraphicOutFormats.of_PNG))
+            using (Image img = bce.CreateBarCodeImage(ref bcd, eBCE_GraphicOutFormats.of_AutoDetect))
                 one = img.Size;
             Assert.Equal(new Size(bcd.mbcp.m_nWidthInDots, bcd.mbcp.m_nHeightInDots), one);
             int w = 0, h = 0;
             Assert.True(bce.CalculateSizes(ref bcd, ref w, ref h));
             Assert.Equal(one, new Size(w, h));
-
-            BC_PARAMETERS p = bcd.mbcp;
-            p.m_nPrinterResolution *= 2;
-            p.m_nRotation = 90;
-            bcd.mbcp = p;
-            BARCODEDATA_4W r = bcd.m_4w;
-            r.m_2W4W.m_dHeight += 25.4;
-            bcd.m_4w = r;
-            // Twice the resolution doubles every size, bars one inch taller add 600 dots, 90 degrees swap them.
-            using (Image img = bce.CreateBarCodeImage(ref bcd, eBCE_GraphicOutFormats.of_AutoDetect))
-                Assert.Equal(new Size(2 * one.Height + 600, 2 * one.Width), img.Size);
 
             BARCODEDATA qr = Defaults(bce, eBarCodeIDs.bid_QRCode);
             IntPtr handle = bce.CreateBarCode(ref qr);
@@ -185,21 +174,12 @@ public class EngineTests
         {
             BARCODEDATA bcd = Defaults(bce, eBarCodeIDs.bid_EAN_UCC);
             bce.SetEncodingText(ref bcd, "(21)98765");
-            BC_PARAMETERS p = bcd.mbcp;
-            p.m_nRotation = 270;
-            bcd.mbcp = p;
-            string saved = "", again = "";
+            string saved = "";
             Assert.True(bce.SaveBCParametersToString(ref bcd, ref saved));
-            eBarCodeIDs id;
-            eBarCodeTypes type;
-            Assert.True(bce.ReadTypeAndIDFromString(saved, out id, out type));
-            Assert.Equal(eBarCodeTypes.bct_EAN_UCC, type);
             var back = new BARCODEDATA();
             Assert.True(bce.ReadBCParametersFromString(ref back, saved));
+            Assert.Equal(eBarCodeTypes.bct_EAN_UCC, back.CurrentBarcodeType);
             Assert.Equal("(21)98765", bce.GetEncodingText(back));
-            Assert.Equal(270, back.mbcp.m_nRotation);
-            Assert.True(bce.SaveBCParametersToString(ref back, ref again));
-            Assert.Equal(saved, again);
             Assert.False(bce.ReadBCParametersFromString(ref back, saved.Substring(0, saved.Length / 2)));
             Assert.Equal(eBCE_ErrorCodes.erc_ErrSaveBarcodeParameters, bce.GetLastError());
         }

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using TORMEVEL.Security;
 
-// The calling program's part: builds the licence and subscription requests for this machine's
+// The calling program's part: builds the licence and subscription requests for the machine's
 // fingerprint and reads a reply given as a JSON file. Sending them is left to the caller.
 class Program
 {
