@@ -304,6 +304,9 @@ namespace Tests
                 Assert.Equal("", l.GetValue("missing"));
             }
             Assert.Equal(new[] { "settings.xml" }, Names(tmp));
+
+            // A wrong key: false, and no error window waits for the user.
+            Assert.False(TelveNixUi.Run(() => new LocalSettings().LoadSettingsSilent(file, "wrong", log)));
         }
 
         [Fact]

@@ -137,9 +137,18 @@ namespace Tests
             Assert.True(ue.HasRight("ADM_SETTINGS"));
             Assert.True((DateTime.Now - ue.LastLogged).TotalMinutes < 2);
 
+            // With an image: the window, scaled for the font, still holds the whole of the fields and buttons.
             Image shown = null;
-            ue = Ui.Run(() => UsersManagement.LoginUserEx(db, log, App, new Bitmap(60, 30)),
-                f => { shown = Ui.Find<PictureBox>(f, "picImage").Image; Login(f, "admin", "admin"); });
+            ue = Ui.Run(() => UsersManagement.LoginUserEx(db, log, App, new Bitmap(60, 30)), f =>
+            {
+                shown = Ui.Find<PictureBox>(f, "picImage").Image;
+                foreach (string name in new[] { "txtLogin", "txtPassword", "btnOK", "btnCancel" })
+                {
+                    Control c = Ui.Find<Control>(f, name);
+                    Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(c.Parent.RectangleToScreen(c.Bounds))), name);
+                }
+                Login(f, "admin", "admin");
+            });
             Assert.Equal(new Size(60, 30), shown.Size);
             Assert.Equal(1, ue.ID);
             Assert.Null(Ui.Run(() => UsersManagement.LoginUserEx(db, log, App, null), f => Ui.Click(f, "btnCancel")));

@@ -247,7 +247,7 @@ namespace MelriTra
 			if (crypto != null)
 			{
 				BraneTix.FileCryptography fc = new BraneTix.FileCryptography(log);
-				fc.DecryptFileDES(file, file + "-d", crypto);
+				fc.DecryptFileDES(file, file + "-d", crypto, false);
 				cfgFile = file + "-d";
 			}
 			settings.Clear();

@@ -17,7 +17,8 @@ namespace TelveNix
             // 
             // frmLoginImg
             // 
-            this.ClientSize = new System.Drawing.Size(304, 226);
+            // frmLogin is already scaled for the font here: keep its width and add 120 for the image.
+            this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, this.ClientSize.Height + 120);
             this.Controls.Add(this.picImage);
             this.Controls.SetChildIndex(this.picImage, 0);
             this.Name = "frmLoginImg";
