@@ -50,9 +50,12 @@ public class DesignerTests
         }
     }
 
+    // Picks a symbology as a click does: on the list's tab, the list takes the focus, then the row.
     static void Choose(frmWizard f, string name)
     {
         var list = Get<ListBoxControl>(f, "lstBarCodeList");
+        Get<TabPane>(f, "tabBarCodeDesigner").SelectedTab = Get<TabPage>(f, "tabBCList");
+        Assert.True(list.Focus());
         list.SelectedIndex = Enumerable.Range(0, list.Items.Count).First(i => list.GetItemText(list.Items[i]) == name);
     }
 
@@ -334,6 +337,7 @@ public class DesignerTests
             var items = Get<CheckedListBoxControl>(panel, "chlOptions").Items.Cast<CheckedListBoxItem>();
             Assert.Equal(0x41, items.Where(i => i.CheckState == CheckState.Checked).Sum(i => (int)i.Value));
             Choose(f, "EAN-13");
+            Panel(f, "tabAdvancedOptions", "ucAdvOpt1");
             int engine = Globals.bcd.mbcp.m_nOptions;
             Assert.Equal(engine, items.Where(i => i.CheckState == CheckState.Checked).Sum(i => (int)i.Value));
             items.First(i => (int)i.Value == 0x1).CheckState = CheckState.Checked;
@@ -368,5 +372,40 @@ public class DesignerTests
             Get<SimpleButton>(f, "btnCancel").PerformClick();
         });
         Assert.Equal(saved, again);
+    }
+
+    [Fact]
+    public void FunctionCharactersOfCode128AreAcceptedAndSaved()
+    {
+        string saved = RunModal("", DialogResult.OK, f =>
+        {
+            Choose(f, "UCC/EAN-128");
+            Get<LookUpEdit>(f, "leFuncChars").SelectedIndex = 0;
+            Get<SimpleButton>(f, "btnAddFuncChar").PerformClick();
+            Assert.NotNull(Preview(f));
+            Get<SimpleButton>(f, "btnSave").PerformClick();
+        });
+        RunModal(saved, DialogResult.Cancel, f =>
+        {
+            Assert.Equal("<FNC1>(00)123456789012345675", Text(f));
+            Assert.NotNull(Preview(f));
+            Get<SimpleButton>(f, "btnCancel").PerformClick();
+        });
+    }
+
+    [Fact]
+    public void TheChecksumBoxShowsTheSavedChoice()
+    {
+        string saved = RunModal("", DialogResult.OK, f =>
+        {
+            Choose(f, "Code 39");
+            Get<CheckEdit>(f, "chkAddCheckSum").Checked = true;
+            Get<SimpleButton>(f, "btnSave").PerformClick();
+        });
+        RunModal(saved, DialogResult.Cancel, f =>
+        {
+            Assert.True(Get<CheckEdit>(f, "chkAddCheckSum").Checked);
+            Get<SimpleButton>(f, "btnCancel").PerformClick();
+        });
     }
 }

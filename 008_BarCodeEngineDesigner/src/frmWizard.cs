@@ -202,7 +202,8 @@ namespace BarCodeEngine.Designer
             switch (info.m_nCheckSumIndicator)
             {
                 case eCheckSumIndicator.ci_MayHave:
-                    chkAddCheckSum.Checked = false;
+                    // The record's choice: the defaults' one, or the one loaded from the string.
+                    chkAddCheckSum.Checked = Globals.bcd.mbcp.m_bCheckSum != 0;
                     chkAddCheckSum.Enabled = true;
                     break;
                 case eCheckSumIndicator.ci_MustHave:

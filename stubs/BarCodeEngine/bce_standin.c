@@ -83,20 +83,23 @@ static const TDEF T[22] = {
   {sizeof(RGM), K_SQUARE, 0, 'd', 'd', O(RGM, xDim), O(RGM, yDim)}};
 
 /* Default geometry (millimetres, or dots for int fields, 1/100 mm for 4-state), applied in order;
-   type 99 is every type that holds the 2W4W block. */
+   type 99 is every type that holds the 2W4W block, 98 Japan Post (4-state ID 304, sizes of its own). */
 typedef struct { signed char type; char k; short off; double v; } DEF;
 static const DEF D[] = {
   {99, 'd', O(R2W, w.height), 15}, {99, 'd', O(R2W, w.bar1), 0.254}, {99, 'd', O(R2W, w.space1), 0.254},
   {99, 'd', O(R2W, w.bar2), 0.635}, {99, 'd', O(R2W, w.space2), 0.635}, {99, 'i', O(R2W, w.fontSize), 10},
-  {0, 'd', O(R2W, barX), 0.254}, {1, 'd', O(R4W, w.bar2), 0.508}, {1, 'd', O(R4W, w.space2), 0.508},
+  {0, 'd', O(R2W, barX), 1}, {1, 'd', O(R4W, w.bar2), 0.508}, {1, 'd', O(R4W, w.space2), 0.508},
   {1, 'd', O(R4W, bar3), 0.762}, {1, 'd', O(R4W, space3), 0.762}, {1, 'd', O(R4W, bar4), 1.016},
   {1, 'd', O(R4W, space4), 1.016},
   {2, 'i', O(RPDF, xDim), 3}, {2, 'i', O(RPDF, xDimWhite), 3}, {2, 'i', O(RPDF, yDim), 9},
-  {2, 'i', O(RPDF, cols), 4}, {2, 'i', O(RPDF, ecLevel), 2},
+  {2, 'i', O(RPDF, xDelta), 3}, {2, 'i', O(RPDF, cols), 4}, {2, 'i', O(RPDF, ecLevel), 2},
+  {2, 'i', O(RPDF, aspY), 1}, {2, 'i', O(RPDF, aspX), 1},
   {3, 'i', O(R4S, barW), 50}, {3, 'i', O(R4S, spaceW), 65}, {3, 'i', O(R4S, asc), 180},
   {3, 'i', O(R4S, track), 130}, {3, 'i', O(R4S, desc), 180}, {3, 'i', O(R4S, pitch), 22},
   {3, 'i', O(R4S, encTable), -1}, {3, 'i', O(R4S, fcc), -1}, {3, 'i', O(R4S, fontSize), 10},
   {3, 'i', O(R4S, size), 100},
+  {98, 'i', O(R4S, barW), 60}, {98, 'i', O(R4S, spaceW), 60}, {98, 'i', O(R4S, asc), 115},
+  {98, 'i', O(R4S, track), 120}, {98, 'i', O(R4S, desc), 115},
   {4, 'i', O(RDM, xDim), 3}, {4, 'i', O(RDM, yDim), 3}, {4, 'i', O(RDM, ecc), 200},
   {4, 'i', O(RDM, symPos), 1}, {4, 'i', O(RDM, symCount), 1},
   {5, 'd', O(RMX, xDark), 1}, {5, 'd', O(RMX, vDark), 1}, {5, 'd', O(RMX, width), 28.14},
@@ -104,8 +107,9 @@ static const DEF D[] = {
   {6, 'd', O(RPN, height), 3.175}, {6, 'd', O(RPN, bar1), 0.508}, {6, 'i', O(RPN, pitch), 22},
   {7, 'd', O(RFIM, height), 15.875}, {7, 'd', O(RFIM, bar1), 0.79}, {7, 'd', O(RFIM, space1), 1.59},
   {8, 'i', O(RAZ, module), 4}, {8, 'i', O(RAZ, ec), 23}, {8, 'i', O(RAZ, ecPlus), 3},
-  {9, 'i', O(RQR, module), 4}, {9, 'i', O(RQR, modell), 2}, {9, 'i', O(RQR, ecLevel), 1},
-  {9, 'i', O(RQR, mode), 3}, {9, 'i', O(RQR, symCount), 1}, {9, 'i', O(RQR, symCur), 1},
+  {9, 'i', O(RQR, module), 4}, {9, 'i', O(RQR, modell), 2}, {9, 'i', O(RQR, version), -1},
+  {9, 'i', O(RQR, ecLevel), 1}, {9, 'i', O(RQR, mode), 3}, {9, 'i', O(RQR, symCount), 1},
+  {9, 'i', O(RQR, symCur), 1},
   {10, 'i', O(R49, rowUnits), 8}, {10, 'd', O(R49, unit), 0.254}, {10, 'i', O(R49, symCount), 1},
   {11, 'd', O(RAZM, modX), 0.339}, {11, 'd', O(RAZM, modY), 0.339}, {11, 'i', O(RAZM, ec), 23},
   {11, 'i', O(RAZM, ecPlus), 3}, {12, 'd', O(RCC, modX), 0.254}, {12, 'd', O(RCC, modY), 2.54},
@@ -158,25 +162,25 @@ static const ROW R[] = {
   {31, "China Post BC", 'N', 40, NONE, "1234567890"}, {32, "China Post P", 'N', 40, NONE, "1234567890"},
   {33, "China Post IN", 'N', 40, NONE, "1234567890"}, {34, "USPS Zebra", 'N', 40, NONE, "1234567890"},
   {35, "OMR OCE", 'B', 40, NONE, "1011001"}, {36, "OMR Bit", 'B', 40, NONE, "1011001"},
-  {37, "Code 128 A 2W", 'u', 80, MUST, "CODE 128 A"}, {38, "GS1-128 2W", 'P', 80, MUST, "(00)123456789012345675"},
+  {37, "Code 128 A 2W", 'u', 80, MUST, "CODE 128 A"}, {38, "GS1-128 2W", 'k', 80, MUST, "(00)123456789012345675"},
   {100, "Code 93", '3', 60, MUST, "CODE 93"}, {101, "Code 93 Extended", 'P', 60, MUST, "Code 93 Ext"},
-  {102, "Code 128 A", 'u', 80, MUST, "CODE 128 A"}, {103, "Code 128 B", 'P', 80, MUST, "Code 128 B"},
-  {104, "Code 128 C", 'N', 80, MUST, "12345678"}, {105, "UCC/EAN-128", 'P', 80, MUST, "(00)123456789012345675"},
+  {102, "Code 128 A", 'u', 80, MUST, "CODE 128 A"}, {103, "Code 128 B", 'k', 80, MUST, "Code 128 B"},
+  {104, "Code 128 C", 'N', 80, MUST, "12345678"}, {105, "UCC/EAN-128", 'k', 80, MUST, "(00)123456789012345675"},
   {106, "EAN-8", 'N', 8, MUST, "1234567"}, {107, "EAN-8 + 2", 'N', 10, MUST, "123456712"},
   {108, "EAN-8 + 5", 'N', 13, MUST, "123456712345"}, {109, "EAN-13", 'N', 13, MUST, "123456789012"},
   {110, "EAN-13 + 2", 'N', 15, MUST, "12345678901212"}, {111, "EAN-13 + 5", 'N', 18, MUST, "12345678901212345"},
   {112, "UPC-A", 'N', 12, MUST, "12345678901"}, {113, "UPC-A + 2", 'N', 14, MUST, "1234567890112"},
   {114, "UPC-A + 5", 'N', 17, MUST, "1234567890112345"}, {115, "UPC-E", 'N', 8, MUST, "0123456"},
   {116, "UPC-E + 2", 'N', 10, MUST, "012345612"}, {117, "UPC-E + 5", 'N', 13, MUST, "012345612345"},
-  {118, "OCE", 'P', 80, NONE, "OCE 123"}, {119, "Code 128 Auto", 'P', 80, MUST, "Code 128 1234"},
-  {120, "Code 128 EAN", 'P', 80, MUST, "1234567890"}, {121, "ISBN", 'N', 13, MUST, "978012345678"},
-  {122, "ISSN", 'N', 13, MUST, "977123456700"}, {123, "Code 128 Swiss", 'P', 80, MUST, "CH 1234"},
+  {118, "OCE", 'P', 80, NONE, "OCE 123"}, {119, "Code 128 Auto", 'k', 80, MUST, "Code 128 1234"},
+  {120, "Code 128 EAN", 'k', 80, MUST, "1234567890"}, {121, "ISBN", 'N', 13, MUST, "978012345678"},
+  {122, "ISSN", 'N', 13, MUST, "977123456700"}, {123, "Code 128 Swiss", 'k', 80, MUST, "CH 1234"},
   {124, "Code 11", 'E', 40, MAY, "123-45"}, {125, "UPS Standard", 'U', 40, MUST, "1Z12345E0205271688"},
   {126, "UPS 18", 'U', 18, MUST, "1Z12345E0205271688"}, {127, "UPS 11 ST", 'U', 11, MUST, "12345678901"},
-  {128, "UPS 11", 'U', 11, MUST, "12345678901"}, {129, "Code 128 X", 'P', 80, MUST, "Code 128 X"},
+  {128, "UPS 11", 'U', 11, MUST, "12345678901"}, {129, "Code 128 X", 'k', 80, MUST, "Code 128 X"},
   {130, "Telepen", 'P', 60, MUST, "Telepen"}, {131, "HIBC 128 SLS", '3', 60, MUST, "A123BJC5D6E71"},
   {132, "HIBC 128 PAS", '3', 60, MUST, "A123BJC5D6E71"}, {133, "ISBN 13", 'N', 13, MUST, "978012345678"},
-  {134, "EAN-128 SSCC", 'N', 18, MUST, "12345678901234567"}, {135, "CAB 128", 'P', 80, MUST, "CAB 128"},
+  {134, "EAN-128 SSCC", 'N', 18, MUST, "12345678901234567"}, {135, "CAB 128", 'k', 80, MUST, "CAB 128"},
   {136, "Pharmacode One-Track", 'N', 6, NONE, "1234"}, {137, "iCode", 'N', 40, NONE, "1234567890"},
   {138, "Pharmacode 2", 'N', 6, NONE, "1234"}, {139, "Pharmacode Two-Track", 'N', 8, NONE, "1234"},
   {140, "Pharmacode Two-Track Inverse", 'N', 8, NONE, "1234"}, {141, "iCode Trioptic", 'N', 40, NONE, "1234567890"},
@@ -241,8 +245,17 @@ static void charset(char cls, char *out) {
     : cls == 'U' ? "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ" : cls == 'J' ? "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ-"
     : cls == 'B' ? "01" : cls == 'F' ? "ABCD" : "";
   strcpy(out, s);
-  if (cls == 'P' || cls == 'u') /* printable ASCII, or its upper half for Code 128 A */
-    for (int c = 32, i = 0; c < (cls == 'P' ? 127 : 96); c++) out[i++] = (char)c, out[i] = 0;
+  if (cls == 'P' || cls == 'u' || cls == 'k') /* printable ASCII; Code 128 all of ASCII, Code 128 A 0-95 */
+    for (int c = cls == 'P' ? 32 : 1, i = 0; c < (cls == 'P' ? 127 : cls == 'u' ? 96 : 128); c++)
+      out[i++] = (char)c, out[i] = 0;
+}
+
+/* Code 128 (classes 'u' and 'k') also takes NUL, which no set can hold, and the function characters
+   FNC1-FNC4. The designer writes these as U+00F1-U+00F4, which the wrapper hands on in the system
+   code page: UTF-8 under Mono, so C3 B1-C3 B4. The bytes such a character takes at c, else 0. */
+static int special(char cls, const u8 *c, int n) {
+  if (cls != 'u' && cls != 'k') return 0;
+  return !c[0] ? 1 : n > 1 && c[0] == 0xC3 && c[1] >= 0xB1 && c[1] <= 0xB4 ? 2 : 0;
 }
 
 /* QR Code, Swiss QR Code and Grid Matrix hold each byte as a 16-bit big-endian unit (00 XX). */
@@ -267,11 +280,12 @@ static const ROW *rec(ENG *e, const u8 *r) {
 static int valid(ENG *e, const ROW *w, const BCP *b) {
   u8 c[14180];
   const char *set = e->info[w - R].valid;
-  int n, i;
+  int n, i, k;
   if (b->len < 0 || b->len > 14180) return fail(e, BAD_LENGTH);
   if (!(n = chars(b, c))) return fail(e, EMPTY);
   for (i = 0; i < n && *set; i++)
-    if (!c[i] || !strchr(set, c[i])) return fail(e, BAD_CHAR);
+    if ((k = special(w->cls, c + i, n - i))) i += k - 1;
+    else if (!c[i] || !strchr(set, c[i])) return fail(e, BAD_CHAR);
   if (n > w->max) return fail(e, TOO_LONG);
   e->err = OK;
   return 1;
@@ -473,6 +487,8 @@ void bce_Construct(ENG *e) {
     snprintf(f->example, sizeof f->example, "%s", R[i].ex);
     charset(R[i].cls, f->valid);
     f->id = R[i].id, f->type = group(R[i].id), f->csInd = R[i].cs, f->csCount = R[i].cs != NONE;
+    /* BI_EXTENDED_EAN_UCC128_FUNC1 (eBIOptions) for UCC/EAN-128, GS1-128 2W and EAN-128 SSCC */
+    f->options = f->id == 105 || f->id == 38 || f->id == 134 ? 0x01000000 : 0;
   }
 }
 
@@ -540,7 +556,7 @@ int bce_GetDefaultParameters(ENG *e, u8 *r, int type, int id) {
   for (i = 0; i < n; i++) b->text[wide(id) ? 2 * i + 1 : i] = (u8)R[k].ex[i];
   b->len = wide(id) ? 2 * n : n;
   for (i = 0; i < (int)(sizeof D / sizeof *D); i++)
-    if (D[i].type == type || (D[i].type == 99 && T[type].kind == K_BARS)) {
+    if (D[i].type == type || (D[i].type == 99 && T[type].kind == K_BARS) || (D[i].type == 98 && id == 304)) {
       iv = (int)D[i].v;
       if (D[i].k == 'd') memcpy(r + D[i].off, &D[i].v, sizeof(double));
       else memcpy(r + D[i].off, &iv, sizeof iv);

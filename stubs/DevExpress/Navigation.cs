@@ -56,8 +56,13 @@ namespace DevExpress.XtraBars.Navigation
                 return;
             TabPage selected = SelectedTab;
             SuspendLayout();
-            TabPages.Clear();
-            TabPages.AddRange(shown);
+            // A page that stays shown is never taken off: that would take the focus from the
+            // control on it (the list clicked), and Mono then moves it into an emptied pane.
+            foreach (TabPage page in TabPages.Cast<TabPage>().Except(shown).ToArray())
+                TabPages.Remove(page);
+            for (int i = 0; i < shown.Length; i++)
+                if (TabPages.IndexOf(shown[i]) < 0)
+                    TabPages.Insert(i, shown[i]);
             if (shown.Contains(selected))
                 SelectedTab = selected;
             ResumeLayout();
