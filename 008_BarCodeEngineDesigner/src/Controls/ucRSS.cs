@@ -9,6 +9,21 @@ using System.Linq;
 namespace BarCodeEngine.Designer.Controls {
     [System.ComponentModel.ToolboxItem(false)]
     public partial class ucRSS : ucBase {
+        /// <summary>
+        /// Rows for the symbology lookup. The property names must stay Key and Value, because the
+        /// editor's DisplayMember and ValueMember refer to them by those strings.
+        /// </summary>
+        private class LookupItem<TKey, TValue> {
+            public LookupItem(TKey key, TValue value) {
+                Key = key;
+                Value = value;
+            }
+
+            public TKey Key { get; set; }
+
+            public TValue Value { get; set; }
+        }
+
         BARCODEINFO bi;
         BARCODEDATA_RSS lbcd;
 
