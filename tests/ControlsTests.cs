@@ -145,39 +145,27 @@ namespace Tests
         }
 
         [Fact]
-        public void SortListViewSortsOnHeaderClick()
+        public void SortListViewSortsTextAndNumbersOnHeaderClickButNotUnsortableColumns()
         {
             SortListView list = List("10", "9", "100");
-            list.AddNumericColumn(1);
             int sorts = 0;
             list.AfterSortEvent += s => sorts++;
             using (Form form = Show(list))
             {
                 Raise(list, "OnColumnClick", new ColumnClickEventArgs(1));
-                Assert.Equal("9 10 100", Column(list, 1));
+                Assert.Equal("10 100 9", Column(list, 1));
+                list.AddNumericColumn(1);
                 Raise(list, "OnColumnClick", new ColumnClickEventArgs(1));
                 Assert.Equal("100 10 9", Column(list, 1));
-                Assert.Equal(2, sorts);
-                // Column 0 was the sort column before any click and keeps its alignment.
-                Assert.Equal(HorizontalAlignment.Right, list.Columns[0].TextAlign);
-            }
-        }
-
-        [Fact]
-        public void TextColumnsSortAsTextAndUnsortableColumnsStay()
-        {
-            SortListView list = List("10", "9", "100");
-            int sorts = 0;
-            list.AfterSortEvent += s => sorts++;
-            using (Form form = Show(list))
-            {
                 Raise(list, "OnColumnClick", new ColumnClickEventArgs(1));
-                Assert.Equal("10 100 9", Column(list, 1));
+                Assert.Equal("9 10 100", Column(list, 1));
                 list.AddUnSortableColumn(0);
                 Raise(list, "OnColumnClick", new ColumnClickEventArgs(0));
-                Assert.Equal("10 100 9", Column(list, 1));
-                Assert.Equal(1, sorts);
+                Assert.Equal("9 10 100", Column(list, 1));
+                Assert.Equal(3, sorts);
                 Assert.Equal(new[] { 0 }, list.GetUnsortedColumns());
+                // Column 0 was the sort column before any click and keeps its alignment.
+                Assert.Equal(HorizontalAlignment.Right, list.Columns[0].TextAlign);
             }
         }
 

@@ -38,16 +38,24 @@ public class DesignerTests
         }
     }
 
-    // Runs the dialog modally as the calling program does, the user's part in Shown.
-    static string RunModal(string parameters, DialogResult expected, Action<frmWizard> user)
+    // Runs the dialog modally as the calling program does, the user's part in Shown, ended by Save or Cancel.
+    static string RunModal(string parameters, bool save, Action<frmWizard> user)
     {
         using (var f = new frmWizard(".", "app", "password", ref parameters, false))
         {
-            f.Shown += (s, e) => user(f);
-            Assert.Equal(expected, f.ShowDialog());
+            f.Shown += (s, e) => { user(f); Get<SimpleButton>(f, save ? "btnSave" : "btnCancel").PerformClick(); };
+            Assert.Equal(save ? DialogResult.OK : DialogResult.Cancel, f.ShowDialog());
             Assert.ThrowsAny<Exception>(() => Globals.bce.GetLastError()); // the engine is released
             return f.BarCodeParameters;
         }
+    }
+
+    // The user edits and saves; the saved string reopens the dialog, where the user checks and cancels.
+    static void SaveAndReopen(Action<frmWizard> edit, Action<frmWizard> check)
+    {
+        string saved = RunModal("", true, edit);
+        Assert.NotEqual("", saved);
+        Assert.Equal(saved, RunModal(saved, false, check));
     }
 
     // Picks a symbology as a click does: on the list's tab, the list takes the focus, then the row.
@@ -202,7 +210,7 @@ public class DesignerTests
     }
 
     [Fact]
-    public void ResolutionRotationUnitsAndChecksumChangeTheDataAndPreview()
+    public void ResolutionRotationAndUnitsChangeTheDataAndPreview()
     {
         WithDialog(f =>
         {
@@ -215,10 +223,6 @@ public class DesignerTests
             Get<ComboBoxEdit>(f, "cboRotation").SelectedItem = "90";
             Assert.Equal(90, Globals.bcd.mbcp.m_nRotation);
             Assert.Equal(new Size(before.Height, before.Width), Preview(f).Size);
-            int height = Preview(f).Height;
-            Get<CheckEdit>(f, "chkAddCheckSum").Checked = true;
-            Assert.Equal(1, Globals.bcd.mbcp.m_bCheckSum);
-            Assert.True(Preview(f).Height > height);
             Get<LookUpEdit>(f, "leUnits").EditValue = eMeasureTypes.mt_INCHES;
             Assert.Equal(eMeasureTypes.mt_INCHES, Globals.bcd.mbcp.m_nMeasureType);
         });
@@ -354,58 +358,39 @@ public class DesignerTests
     [Fact]
     public void SaveAppliesPendingEditsAndReturnsTheSettingsCancelKeepsThem()
     {
-        string saved = RunModal("", DialogResult.OK, f =>
+        SaveAndReopen(f =>
         {
             Choose(f, "QR Code");
             Type(f, "SAVED");
-            var panel = Panel(f, "tabQRCode", "ucQR1");
-            Get<LookUpEdit>(panel, "leECL").EditValue = QR_ERR_CORR_LEVELS.ERR_H;
-            Get<SimpleButton>(f, "btnSave").PerformClick();
-        });
-        Assert.NotEqual("", saved);
-        string again = RunModal(saved, DialogResult.Cancel, f =>
+            Get<LookUpEdit>(Panel(f, "tabQRCode", "ucQR1"), "leECL").EditValue = QR_ERR_CORR_LEVELS.ERR_H;
+        }, f =>
         {
             Assert.Equal("SAVED", Text(f));
             Assert.Equal(QR_ERR_CORR_LEVELS.ERR_H, Globals.bcd.m_qr.m_enErrCorrLevel);
             Assert.Equal(QR_ERR_CORR_LEVELS.ERR_H, Get<LookUpEdit>(Get<UserControl>(f, "ucQR1"), "leECL").EditValue);
             Type(f, "CHANGED");
-            Get<SimpleButton>(f, "btnCancel").PerformClick();
         });
-        Assert.Equal(saved, again);
     }
 
     [Fact]
-    public void FunctionCharactersOfCode128AreAcceptedAndSaved()
+    public void FunctionCharactersAndTheChecksumComeBackOnReopening()
     {
-        string saved = RunModal("", DialogResult.OK, f =>
+        SaveAndReopen(f =>
         {
             Choose(f, "UCC/EAN-128");
             Get<LookUpEdit>(f, "leFuncChars").SelectedIndex = 0;
             Get<SimpleButton>(f, "btnAddFuncChar").PerformClick();
             Assert.NotNull(Preview(f));
-            Get<SimpleButton>(f, "btnSave").PerformClick();
-        });
-        RunModal(saved, DialogResult.Cancel, f =>
+        }, f =>
         {
             Assert.Equal("<FNC1>(00)123456789012345675", Text(f));
             Assert.NotNull(Preview(f));
-            Get<SimpleButton>(f, "btnCancel").PerformClick();
         });
-    }
-
-    [Fact]
-    public void TheChecksumBoxShowsTheSavedChoice()
-    {
-        string saved = RunModal("", DialogResult.OK, f =>
+        SaveAndReopen(f =>
         {
             Choose(f, "Code 39");
             Get<CheckEdit>(f, "chkAddCheckSum").Checked = true;
-            Get<SimpleButton>(f, "btnSave").PerformClick();
-        });
-        RunModal(saved, DialogResult.Cancel, f =>
-        {
-            Assert.True(Get<CheckEdit>(f, "chkAddCheckSum").Checked);
-            Get<SimpleButton>(f, "btnCancel").PerformClick();
-        });
+            Assert.Equal(1, Globals.bcd.mbcp.m_bCheckSum);
+        }, f => Assert.True(Get<CheckEdit>(f, "chkAddCheckSum").Checked));
     }
 }

@@ -265,14 +265,11 @@ namespace Tests
             var fc = new FileCryptography(log);
             byte[] data = Bytes(9999);
             string plain = Local("p.bin", data), enc = Path.Combine(tmp, "p.enc"), dec = Path.Combine(tmp, "p.dec");
-            foreach (string key in new[] { "k", "a longer key" })
-            {
-                Assert.True(fc.EncryptFileDES(plain, enc, key, false));
-                Assert.True(fc.DecryptFileDES(enc, dec, key, false));
-                Assert.Equal(data, File.ReadAllBytes(dec));
-            }
+            Assert.True(fc.EncryptFileDES(plain, enc, "a longer key", false));
+            Assert.True(fc.DecryptFileDES(enc, dec, "a longer key", false));
+            Assert.Equal(data, File.ReadAllBytes(dec));
 
-            // DES-CBC with the key repeated to 8 characters and the fixed IV.
+            // DES-CBC with a short key repeated to 8 characters and the fixed IV.
             Assert.True(fc.EncryptFileDES(plain, enc, "ab", false));
             using (var des = new DESCryptoServiceProvider())
             using (var t = des.CreateDecryptor(Encoding.ASCII.GetBytes("abababab"), new byte[] { 2, 0, 0, 7, 0, 1, 2, 9 }))
