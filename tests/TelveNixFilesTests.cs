@@ -202,7 +202,9 @@ namespace Tests
         public void SilentUploadAndDownloadPlainAndEncrypted()
         {
             byte[] data = Bytes(10000);
-            Assert.Equal(FTP.FTPResult.Success, ftp.UploadFile_Silent(Local("plain.bin", data), srv.Url + "plain.bin", tmp, false, null));
+            string plain = Local("plain.bin", data);
+            using (new FileStream(plain, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))   // another program writes to it
+                Assert.Equal(FTP.FTPResult.Success, ftp.UploadFile_Silent(plain, srv.Url + "plain.bin", tmp, false, null));
             Assert.Equal(FTP.FTPResult.Success, ftp.UploadFile_Silent(Local("secret.bin", data), srv.Url + "secret.bin", tmp, true, "k"));
             Assert.Equal(data, File.ReadAllBytes(Path.Combine(srv.Root, "plain.bin")));
             Assert.NotEqual(data.Length, new FileInfo(Path.Combine(srv.Root, "secret.bin")).Length);

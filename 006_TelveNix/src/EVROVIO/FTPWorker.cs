@@ -261,7 +261,7 @@ namespace EVROVIO
 				ftpStream = request.GetRequestStream();
 
 				//get file path
-				fileStream = File.Open(ftpInfo.filePath, FileMode.Open);
+				fileStream = File.Open(ftpInfo.filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
 				//move bytes from FileStream to NetworkStream
 				byte[] buffer = new byte[BufferLength];
@@ -339,7 +339,7 @@ namespace EVROVIO
 				ftpStream = request.GetRequestStream();
 
 				//get file path
-				fileStream = File.Open(filePath, FileMode.Open);
+				fileStream = File.Open(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
 				//move bytes from FileStream to NetworkStream
 				byte[] buffer = new byte[BufferLength];
