@@ -476,6 +476,7 @@ namespace MelriTra
 		private Log log;
 
 		private bool bSettingsChanged;
+		private bool bUserSettingsLoaded;
 		private Dictionary<string, SettingItem> userSettings = new Dictionary<string, SettingItem>();
 		private Dictionary<string, SettingItem> globalSettings = new Dictionary<string, SettingItem>();
 
@@ -533,7 +534,7 @@ namespace MelriTra
 
 			SetUserSetting(si.Key, si);
 
-			if ( bSettingsChanged )
+			if ( bSettingsChanged && bUserSettingsLoaded )
 			{
 				SaveUserSettings();
 			}
@@ -555,7 +556,7 @@ namespace MelriTra
 
 			if (set.Create())
 			{
-				set.LoadSettings(ref userSettings, nUserId);
+				bUserSettingsLoaded = set.LoadSettings(ref userSettings, nUserId);
 				set.LoadSettings(ref globalSettings, -1);
 			}
 			set.Dispose();
