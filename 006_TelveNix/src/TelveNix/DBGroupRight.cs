@@ -176,7 +176,7 @@ GROUP BY grp.ID, grp.GroupName";
         {
             string sqlText =
 @"INSERT INTO SHE_RightGroups (GroupName) VALUES (@groupName);
-SELECT CAST(IDENT_CURRENT('SHE_RightGroups') AS INT)";
+SELECT CAST(SCOPE_IDENTITY() AS INT)";
 
             SqlCommand cmd = new SqlCommand();
             SqlTransaction tran = conn.BeginTransaction();
