@@ -364,8 +364,10 @@ namespace TelveNix
                 usr.Login = dr.GetString(1);
                 usr.FirstName = dr.GetString(2);
                 usr.LastName = dr.GetString(3);
-                usr.Phone = dr.GetString(4);
-                usr.Email = dr.GetString(5);
+                if (!dr.IsDBNull(4))
+                    usr.Phone = dr.GetString(4);
+                if (!dr.IsDBNull(5))
+                    usr.Email = dr.GetString(5);
                 dr.Close();
                 if (!LoadRightCodes(ref usr))
                     return 2;
