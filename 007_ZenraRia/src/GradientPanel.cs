@@ -53,6 +53,8 @@ namespace ZenraRia
         {
             base.OnPaint(e);
             Rectangle rc = this.ClientRectangle;
+            if (rc.Width <= 0 || rc.Height <= 0)
+                return;
             LinearGradientBrush br2 = new LinearGradientBrush(rc, navStyle.GradientPanelLight, 
                                     navStyle.GradientPanelDark, lnGrdMode);
             e.Graphics.FillRectangle(br2, rc);
