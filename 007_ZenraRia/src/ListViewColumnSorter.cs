@@ -62,26 +62,18 @@ namespace ZenraRia
             // Check if Column of sort is set to numeric number
             if (numericColumns.Contains(ColumnToSort))
             {
-                try
-                {
-                    // Parsing uses the current culture, so decimal separators must match it; every
-                    // compare reparses both cells.
-                    double dX = double.Parse(listviewX.SubItems[ColumnToSort].Text);
-                    double dY = double.Parse(listviewY.SubItems[ColumnToSort].Text);
-                    if (dX < dY)
-                        compareResult = -1;
-                    else if (dX > dY)
-                        compareResult = 1;
-                    else
-                        compareResult = 0;
-                }
-                catch
-                {
-                    // A cell that does not parse shows a message box on each such comparison and
-                    // counts the pair as equal.
-                    MessageBox.Show("to nie sa liczby");
-                    compareResult = 0;
-                }
+                // Parsing uses the current culture, so decimal separators must match it; every
+                // compare reparses both cells.
+                double dX, dY;
+                bool okX = double.TryParse(listviewX.SubItems[ColumnToSort].Text, out dX);
+                bool okY = double.TryParse(listviewY.SubItems[ColumnToSort].Text, out dY);
+                if (okX && okY)
+                    compareResult = dX.CompareTo(dY);
+                else if (okX != okY)
+                    // A cell that does not parse sorts before any numeric cell.
+                    compareResult = okX ? 1 : -1;
+                else
+                    compareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort].Text, listviewY.SubItems[ColumnToSort].Text);
             }
             else
                 compareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort].Text, listviewY.SubItems[ColumnToSort].Text);
