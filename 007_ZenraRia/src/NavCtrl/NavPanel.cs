@@ -52,6 +52,8 @@ namespace ZenraRia.NavCtrl
         {
             base.OnPaint(e);
             Rectangle rc = this.ClientRectangle;
+            if (rc.Width <= 0 || rc.Height <= 0)
+                return;
             LinearGradientBrush br2 = new LinearGradientBrush(rc, navStyle.GradientNavPanelLight,
                             navStyle.GradientNavPanelDark, lnGrdMode);
             e.Graphics.FillRectangle(br2, rc);
