@@ -27,7 +27,7 @@ namespace ZenraRia
       /// Sequential layout maps them field for field.
       /// </summary>
       public IntPtr hwndFrom;
-      public int    idFrom;
+      public IntPtr idFrom;
       public int    code;
     }
     
