@@ -311,6 +311,18 @@ public class DesignerTests
             Assert.True(Preview(f).Width > width);
             Press(panel, "btnDefault");
             Assert.Equal(width, Preview(f).Width);
+
+            // Codablock F: with the ratio box unticked, rows and columns size the symbol, not the ratio.
+            Choose(f, "Codablock F");
+            panel = Panel(f, "tabCBF", "ucCBF1");
+            var ratio = Get<CheckEdit>(panel, "chkSame2");
+            ratio.Checked = true;
+            Get<LookUpEdit>(panel, "leRatio").EditValue = new Size(3, 4);
+            Press(panel, "btnApply");
+            Assert.Equal(3, Globals.bcd.m_cf.m_nAspectX);
+            ratio.Checked = false;
+            Press(panel, "btnApply");
+            Assert.Equal(Size.Empty, new Size(Globals.bcd.m_cf.m_nAspectX, Globals.bcd.m_cf.m_nAspectY));
         });
     }
 

@@ -152,7 +152,7 @@ namespace BarCodeEngine.Designer.Controls
             lbcd.m_nRows = Convert.ToInt32(leRows.EditValue);
             lbcd.m_nCols = Convert.ToInt32(leCols.EditValue);
             // The ratio list stores a Size, so "Auto" comes back as (0,0).
-            var s=(Size)leRatio.EditValue;
+            var s=chkSame2.Checked ? (Size)leRatio.EditValue : Size.Empty;
             lbcd.m_nAspectX = s.Width;
             lbcd.m_nAspectY = s.Height;
             // Writes the edited values back into the shared barcode data.
