@@ -191,8 +191,8 @@ namespace BarCodeEngine.Designer.Controls
             }
             lbcd.m_nXDim = bd.m_dm.m_nXDim;
             lbcd.m_nYDim = bd.m_dm.m_nYDim;
-            lbcd.m_nSizeY = bd.m_dm.m_nSizeX;
-            lbcd.m_nSizeX = bd.m_dm.m_nSizeY;
+            lbcd.m_nSizeY = bd.m_dm.m_nSizeY;
+            lbcd.m_nSizeX = bd.m_dm.m_nSizeX;
             lbcd.m_nAlphabet = bd.m_dm.m_nAlphabet;
             lbcd.m_mbcp.m_nOptions = bd.m_dm.m_mbcp.m_nOptions;
             chkGS1.Checked = false;
