@@ -282,12 +282,16 @@ public class DesignerTests
             var ecl = Get<LookUpEdit>(panel, "leECL");
             QR_ERR_CORR_LEVELS engine = Globals.bcd.m_qr.m_enErrCorrLevel;
             Assert.Equal(engine, ecl.EditValue);
+            int version = Globals.bcd.m_qr.m_nVersion;
             ecl.EditValue = QR_ERR_CORR_LEVELS.ERR_H;
+            Get<LookUpEdit>(panel, "leVersion").EditValue = 5;
             Press(panel, "btnApply");
             Assert.Equal(QR_ERR_CORR_LEVELS.ERR_H, Globals.bcd.m_qr.m_enErrCorrLevel);
+            Assert.Equal(5, Globals.bcd.m_qr.m_nVersion);
             Assert.Equal("TYPED", Globals.bce.GetEncodingText(Globals.bcd));
             Press(panel, "btnDefault");
             Assert.Equal(engine, Globals.bcd.m_qr.m_enErrCorrLevel);
+            Assert.Equal(version, Globals.bcd.m_qr.m_nVersion);
             Choose(f, "Swiss QR Code");
             Assert.False(ecl.Enabled);
             Choose(f, "QR Code");

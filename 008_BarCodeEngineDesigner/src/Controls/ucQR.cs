@@ -109,6 +109,7 @@ namespace BarCodeEngine.Designer.Controls
                 this.lbcd.m_enErrCorrLevel = lbcd.m_qr.m_enErrCorrLevel;
                 this.lbcd.m_enMode = lbcd.m_qr.m_enMode;
                 this.lbcd.m_nModell = lbcd.m_qr.m_nModell;
+                this.lbcd.m_nVersion = lbcd.m_qr.m_nVersion;
                 this.BindValuesToControls();
                 // Defaults take effect at once: they are written back and ApplyPressed is raised
                 // without a second click.
