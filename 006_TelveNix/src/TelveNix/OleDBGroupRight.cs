@@ -176,7 +176,7 @@ namespace TelveNix
         public bool InsertNewGroup(ref Group grp)
         {
             string sql = "INSERT INTO SHE_RightGroups (GroupName) VALUES (?)";
-            string sep = "SELECT MAX(ID) FROM SHE_RightGroups";
+            string sep = "SELECT @@IDENTITY";
 
             OleDbCommand comm = new OleDbCommand();
             OleDbTransaction tran = conn.BeginTransaction();

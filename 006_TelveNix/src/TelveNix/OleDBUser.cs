@@ -160,7 +160,7 @@ namespace TelveNix
             string sqlChk = "SELECT COUNT(ID) FROM SHE_Users WHERE Login=?";
             string sqlMain = "INSERT INTO SHE_Users (Login, [Password], FirstName, LastName, Phone, Email) " +
                 "VALUES (?, ?, ?, ?, ?, ?)";
-            string sqlID = "SELECT MAX(ID) FROM SHE_Users";
+            string sqlID = "SELECT @@IDENTITY";
             string sqlState = "SELECT Name FROM SHE_UserState WHERE ID=1";
 
             OleDbCommand comm = new OleDbCommand();
