@@ -62,6 +62,8 @@ namespace ZenraRia.NavCtrl
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle recBackground = this.ClientRectangle;
+            if (recBackground.Width <= 0 || recBackground.Height <= 0)
+                return;
 
             LinearGradientBrush brsBackground;
 
