@@ -530,7 +530,7 @@ namespace TdsServer
             return r;
         }
 
-        // T-SQL tokens to SQLite text: IsNull, SCOPE_IDENTITY(), IDENT_CURRENT('table'), [names], and + next to a string
+        // T-SQL tokens to SQLite text: IsNull, SCOPE_IDENTITY(), [names], and + next to a string
         // literal as concatenation.
         static string Translate(List<Token> t)
         {
@@ -546,10 +546,6 @@ namespace TdsServer
                     {
                         case "ISNULL": s = "ifnull"; break;
                         case "SCOPE_IDENTITY" when i + 2 < t.Count && t[i + 2].Is(")"): s = "last_insert_rowid()"; i += 2; break;
-                        case "IDENT_CURRENT" when i + 3 < t.Count && t[i + 2].Kind == TokenKind.String && t[i + 3].Is(")"):
-                            s = $"(SELECT seq FROM sqlite_sequence WHERE name = '{t[i + 2].Text.Replace("'", "''")}' COLLATE NOCASE)";
-                            i += 3;
-                            break;
                     }
                 }
                 else if (k.Is("+"))
