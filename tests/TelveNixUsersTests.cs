@@ -29,7 +29,7 @@ namespace Tests
             string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(TelveNixUsersTests).Assembly.CodeBase).LocalPath), "../../../.."));
             Directory.CreateDirectory(dir);
             server = Process.Start(new ProcessStartInfo("dotnet", "\"" + root + "/stubs/TdsServer/bin/Debug/net10.0/TdsServer.dll\" --port 0 --db \"" +
-                dir + "/db.sqlite\" --login sa --password sa-pw --script \"" + root + "/006_TelveNix/sql/schema.sql\"")
+                dir + "/db.sqlite\" --login sa --password sa-pw --script \"" + root + "/TelveNix/sql/schema.sql\"")
                 { UseShellExecute = false, RedirectStandardOutput = true });
             string line = server.StandardOutput.ReadLine() ?? "";
             Assert.StartsWith("listening on 127.0.0.1:", line);

@@ -1,12 +1,12 @@
 /*
  * bce_standin.c - a plain stand-in for the native barcode engine (bce50x64.dll) that
- * BarCodeEngine.Wrapper.BarCodeEngineWrapper (004_BarCodeEngine) calls. It is NOT a real
+ * BarCodeEngine.Wrapper.BarCodeEngineWrapper (BarCodeEngine) calls. It is NOT a real
  * symbology encoder: its pictures are bars or cells drawn from the bytes of the text to encode,
  * sized by the record's geometry and printer resolution and turned by its rotation, and no scanner
  * reads them as the symbology named. Written only from the wrapper's code, its callers, names,
  * comments and enums. It knows no licence key: every symbology is reported as not activated,
  * whatever password is set.
- * 004_BarCodeEngine/BarCodeEngine.csproj builds it with gcc into libbce50x64.so, and
+ * BarCodeEngine/BarCodeEngine.csproj builds it with gcc into libbce50x64.so, and
  * BarCodeEngine.dll.config (beside this file) maps the wrapper's decorated 64-bit entry points to
  * the plain names exported here (bce_*, _ctor, _dtor).
  */
