@@ -149,11 +149,11 @@ namespace ZenraRia
 			// Header image modification message
 			hditem = new Win32.HDITEM();
 			hditem.mask = Win32.HDI_IMAGE | Win32.HDI_FORMAT;
-			// TORMEVEL_SORTDOWN/TORMEVEL_SORTUP make the header draw the system sort arrow, so no image list
+			// HDF_SORTDOWN/HDF_SORTUP make the header draw the system sort arrow, so no image list
 			// is needed here; the fmt value replaces the whole format, so alignment flags set
 			// earlier on this header item are not kept.
-			hditem.fmt = Win32.TORMEVEL_STRING | Win32.TORMEVEL_BITMAP_ON_RIGHT |
-				(order == SortOrder.Descending ? Win32.TORMEVEL_SORTDOWN : Win32.TORMEVEL_SORTUP);
+			hditem.fmt = Win32.HDF_STRING | Win32.HDF_BITMAP_ON_RIGHT |
+				(order == SortOrder.Descending ? Win32.HDF_SORTDOWN : Win32.HDF_SORTUP);
 			Win32.SendMessage( (System.IntPtr)h, Win32.HDM_SETITEM, 
 				new System.IntPtr(ch.Index),ref hditem );
 			
@@ -184,7 +184,7 @@ namespace ZenraRia
 			// Header image modification message
 			hditem = new Win32.HDITEM();
 			hditem.mask = Win32.HDI_IMAGE | Win32.HDI_FORMAT;
-			hditem.fmt = Win32.TORMEVEL_IMAGE | Win32.TORMEVEL_STRING | Win32.TORMEVEL_BITMAP_ON_RIGHT;
+			hditem.fmt = Win32.HDF_IMAGE | Win32.HDF_STRING | Win32.HDF_BITMAP_ON_RIGHT;
 			hditem.iImage = imageIndex;
 			Win32.SendMessage( (System.IntPtr)h, Win32.HDM_SETITEM, 
 				new System.IntPtr(ch.Index),ref hditem );
@@ -205,7 +205,7 @@ namespace ZenraRia
 			hditem.mask = Win32.HDI_FORMAT;
 			// Only HDI_FORMAT is in the mask, so fmt becomes plain text with no arrow or image;
 			// iImage is ignored.
-			hditem.fmt |= Win32.TORMEVEL_STRING;
+			hditem.fmt |= Win32.HDF_STRING;
 			Win32.SendMessage( (System.IntPtr)h, Win32.HDM_SETITEM, 
 				new System.IntPtr(ch.Index),ref hditem);
 

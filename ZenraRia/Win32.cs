@@ -141,12 +141,12 @@ namespace ZenraRia
     public static uint HDI_IMAGE =  32;
 
     //flags specifying the header item's data type
-    public static int TORMEVEL_IMAGE = 0x0800;
-    public static int TORMEVEL_STRING = 0x4000;
-    public static int TORMEVEL_BITMAP_ON_RIGHT = 0x1000;
-    public static int TORMEVEL_BITMAP = 0x2000;
-    public static int TORMEVEL_SORTUP = 0x0400;
-    public static int TORMEVEL_SORTDOWN = 0x0200;
+    public static int HDF_IMAGE = 0x0800;
+    public static int HDF_STRING = 0x4000;
+    public static int HDF_BITMAP_ON_RIGHT = 0x1000;
+    public static int HDF_BITMAP = 0x2000;
+    public static int HDF_SORTUP = 0x0400;
+    public static int HDF_SORTDOWN = 0x0200;
 
     //listview messages relayed to the header
     public enum WM_MESSAGES
