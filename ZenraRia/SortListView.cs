@@ -154,7 +154,7 @@ namespace ZenraRia
 			// earlier on this header item are not kept.
 			hditem.fmt = Win32.HDF_STRING | Win32.HDF_BITMAP_ON_RIGHT |
 				(order == SortOrder.Descending ? Win32.HDF_SORTDOWN : Win32.HDF_SORTUP);
-			Win32.SendMessage( (System.IntPtr)h, Win32.HDM_SETITEM, 
+			Win32.SendMessage(h, Win32.HDM_SETITEM, 
 				new System.IntPtr(ch.Index),ref hditem );
 			
 
@@ -167,7 +167,7 @@ namespace ZenraRia
 			h = Win32.SendMessage(this.Handle, Win32.LVM_GETHEADER,
 				IntPtr.Zero,IntPtr.Zero);
 
-			Win32.SendMessage((System.IntPtr)h, Win32.HDM_SETIMAGELIST, 
+			Win32.SendMessage(h, Win32.HDM_SETIMAGELIST, 
 				IntPtr.Zero, il.Handle);
 		}
 
@@ -186,7 +186,7 @@ namespace ZenraRia
 			hditem.mask = Win32.HDI_IMAGE | Win32.HDI_FORMAT;
 			hditem.fmt = Win32.HDF_IMAGE | Win32.HDF_STRING | Win32.HDF_BITMAP_ON_RIGHT;
 			hditem.iImage = imageIndex;
-			Win32.SendMessage( (System.IntPtr)h, Win32.HDM_SETITEM, 
+			Win32.SendMessage(h, Win32.HDM_SETITEM, 
 				new System.IntPtr(ch.Index),ref hditem );
 		}
 
@@ -206,7 +206,7 @@ namespace ZenraRia
 			// Only HDI_FORMAT is in the mask, so fmt becomes plain text with no arrow or image;
 			// iImage is ignored.
 			hditem.fmt |= Win32.HDF_STRING;
-			Win32.SendMessage( (System.IntPtr)h, Win32.HDM_SETITEM, 
+			Win32.SendMessage(h, Win32.HDM_SETITEM, 
 				new System.IntPtr(ch.Index),ref hditem);
 
 		}
