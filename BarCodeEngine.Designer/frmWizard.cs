@@ -122,8 +122,8 @@ namespace BarCodeEngine.Designer
 
             // ReadBCParametersFromString fills this. Globals.bcd is replaced only if the read
             // succeeds.
-            var tmpBcd = new BARCODEDATA((eBarCodeTypes)(-1));
-            var bcdDef = new BARCODEDATA((eBarCodeTypes)(-1));
+            var tmpBcd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
+            var bcdDef = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
 
             if (Globals.bce.ReadBCParametersFromString(ref tmpBcd, BarCodeParameters))
             {

@@ -297,7 +297,7 @@ namespace BarCodeEngine.Designer.Controls
 
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            BARCODEDATA bsd = new BARCODEDATA((eBarCodeTypes)(-1));
+            BARCODEDATA bsd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
 
             // The engine fills this structure from the barcode ID; on failure the controls keep
             // their current values.

@@ -115,7 +115,7 @@ namespace BarCodeEngine.Designer.Controls
 
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            BARCODEDATA bcd = new BARCODEDATA((eBarCodeTypes)(-1));
+            BARCODEDATA bcd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
 
             // The defaults are filled into bcd by ref. On failure lbcd and the controls stay
             // unchanged.

@@ -722,9 +722,8 @@ namespace BarCodeEngine.Designer.Controls
         /// </summary>
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            // The type passed is -1. The data used below comes from GetDefaultParameters.
-            const eBarCodeTypes type = unchecked((eBarCodeTypes)(-1));
-            BARCODEDATA bcd = new BARCODEDATA(type);
+            // The type passed is bct_Unknown. The data used below comes from GetDefaultParameters.
+            BARCODEDATA bcd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
             if (!Globals.bce.GetDefaultParameters(ref bcd, bi.m_nBarCodeID))
             {
                 MessageBox.Show(Properties.Resources.ErrorGettingBarCodeData, "", MessageBoxButtons.OK,

@@ -48,7 +48,7 @@ namespace BarCodeEngine.Designer.Controls
 
 		private void btnDefault_Click(object sender, EventArgs e)
 		{
-            BARCODEDATA barCodeData = new BARCODEDATA(unchecked((eBarCodeTypes)(-1)));
+            BARCODEDATA barCodeData = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
 			if (!Globals.bce.GetDefaultParameters(ref barCodeData, this.bi.m_nBarCodeID))
 			{
 				MessageBox.Show(Properties.Resources.ErrorGettingBarCodeData, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -139,7 +139,7 @@ namespace BarCodeEngine.Designer.Controls
 
         void btnDefault_Click(object sender, EventArgs e)
         {
-            BARCODEDATA bd = new BARCODEDATA((eBarCodeTypes)(-1));
+            BARCODEDATA bd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
             // On failure neither the data nor the controls change.
             if (!Globals.bce.GetDefaultParameters(ref bd, bi.m_nBarCodeID))
             {

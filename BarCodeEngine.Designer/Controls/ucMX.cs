@@ -88,7 +88,7 @@ namespace BarCodeEngine.Designer.Controls
 
         void btnDefault_Click(object sender, EventArgs e)
         {
-            BARCODEDATA bd = new BARCODEDATA((eBarCodeTypes)(-1));
+            BARCODEDATA bd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
             // On failure the mode and the control stay unchanged.
             if (!Globals.bce.GetDefaultParameters(ref bd, bi.m_nBarCodeID))
             {

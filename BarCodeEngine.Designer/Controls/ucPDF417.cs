@@ -236,7 +236,7 @@ namespace BarCodeEngine.Designer.Controls
 
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            BARCODEDATA bcd = new BARCODEDATA((eBarCodeTypes)(-1));
+            BARCODEDATA bcd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
             // If the engine can't supply defaults, the panel and settings are left unchanged.
             if (!Globals.bce.GetDefaultParameters(ref bcd, bi.m_nBarCodeID))
             {

@@ -61,7 +61,7 @@ namespace BarCodeEngine.Designer.Controls {
         }
 
         private void btnDefault_Click(object sender, EventArgs e) {
-            BARCODEDATA bcd = new BARCODEDATA((eBarCodeTypes)(-1));
+            BARCODEDATA bcd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
             // If the engine call fails, the message is shown and nothing in lbcd or the editor
             // changes.
             if(!Globals.bce.GetDefaultParameters(ref bcd, this.bi.m_nBarCodeID)) {

@@ -96,8 +96,9 @@ namespace BarCodeEngine.Designer.Controls
 
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            // The -1 type is only a starting value; GetDefaultParameters fills this through ref.
-            BarCodeEngine.Wrapper.BARCODEDATA lbcd = new BarCodeEngine.Wrapper.BARCODEDATA(unchecked((BarCodeEngine.Wrapper.eBarCodeTypes) (-1)));
+            // The bct_Unknown type is only a starting value; GetDefaultParameters fills this
+            // through ref.
+            BarCodeEngine.Wrapper.BARCODEDATA lbcd = new BarCodeEngine.Wrapper.BARCODEDATA(BarCodeEngine.Wrapper.eBarCodeTypes.bct_Unknown);
             // On failure an error is shown and neither the fields nor the controls change.
             if (!Globals.bce.GetDefaultParameters(ref lbcd, this.bi.m_nBarCodeID))
             {

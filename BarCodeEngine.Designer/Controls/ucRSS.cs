@@ -124,7 +124,7 @@ namespace BarCodeEngine.Designer.Controls {
         }
 
         private void btnDefault_Click(object sender, EventArgs e) {
-            BARCODEDATA bcd = new BARCODEDATA((eBarCodeTypes)(-1));
+            BARCODEDATA bcd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
             // If the engine call fails, nothing is copied or applied.
             if(!Globals.bce.GetDefaultParameters(ref bcd, this.bi.m_nBarCodeID)) {
                 MessageBox.Show(Resources.ErrorGettingBarCodeData, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
