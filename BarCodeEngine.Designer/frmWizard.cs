@@ -378,7 +378,7 @@ namespace BarCodeEngine.Designer
 
                 case eBarCodeTypes.bct_4S:
                     // This one 4S ID uses its own options tab instead of the shared 4S tab.
-                    if ((int)barCode.m_nBarCodeID == 304)
+                    if (barCode.m_nBarCodeID == eBarCodeIDs.bid_4SJapan)
                     {
                         activeTabs.Add(tabJ4S);
                         ucJ4S1.LoadData(barCode);

@@ -23,8 +23,8 @@ namespace BarCodeEngine.Designer.Controls
 		public void LoadData(BARCODEINFO bi)
 		{
 			this.bi = bi;
-			// Only ID 304 binds; for other IDs lbcd keeps its previous value.
-			if ((int)bi.m_nBarCodeID == 304)
+			// Only bid_4SJapan binds; for other IDs lbcd keeps its previous value.
+			if (bi.m_nBarCodeID == eBarCodeIDs.bid_4SJapan)
 			{
 				this.lbcd = Globals.bcd.m_4s;
 				this.BindValuesToControls();

@@ -122,7 +122,7 @@ namespace BarCodeEngine.Designer.Controls
         {
             // For this barcode ID, module width, ECL and model are locked, and for the others
             // editable again; mode and version stay editable.
-            bool locked = ((int) Globals.bcd.mbcp.m_nBarCodeID) == 0x2f9;
+            bool locked = Globals.bcd.mbcp.m_nBarCodeID == BarCodeEngine.Wrapper.eBarCodeIDs.bid_SwissQRCode;
             this.txtModuleWidth.Enabled = !locked;
             this.leECL.Enabled = !locked;
             this.leModel.Enabled = !locked;
@@ -196,11 +196,10 @@ namespace BarCodeEngine.Designer.Controls
             versions.Clear();
             // The Auto entry stores -1 as the version value.
             versions.Add(Designer.Properties.Resources.Auto, -1);
-            // This barcode ID gets versions 1 to 25 (0x1a is 26); all others get 1 to 40 (0x29 is
-            // 41).
-            if (((int) Globals.bcd.mbcp.m_nBarCodeID) == 0x2f9)
+            // This barcode ID gets versions 1 to 25; all others get 1 to 40.
+            if (Globals.bcd.mbcp.m_nBarCodeID == BarCodeEngine.Wrapper.eBarCodeIDs.bid_SwissQRCode)
             {
-                for (int i = 1; i < 0x1a; i++)
+                for (int i = 1; i < 26; i++)
                 {
                     if (!versions.ContainsKey(i.ToString()))
                     {
@@ -210,7 +209,7 @@ namespace BarCodeEngine.Designer.Controls
             }
             else
             {
-                for (int j = 1; j < 0x29; j++)
+                for (int j = 1; j < 41; j++)
                 {
                     if (!versions.ContainsKey(j.ToString()))
                     {
