@@ -18,27 +18,27 @@ namespace BarCodeEngine.Designer.Controls {
     /// items are set and cleared one bit at a time.
     /// </summary>
     static Dictionary<string, int> advOptions = new Dictionary<string, int> {
-      {"BC_FixedHeight", 0x1},
-      {"BC_FixedBarsSpaces", 0x2},
-      {"BC_SpecialOptionIsDefault", 0x4},
-      {"BC_UseOnlyDefaults", 0x8},
-      {"BC_FixedHRTMask", 0x10},
-      {"BC_FixedHRTPosition", 0x20},
-      {"BC_IgnoreAddCheckSum", 0x4000},
-      {"BC_IgnoreStartStopCodabar", 0x8000},
+      {"BC_FixedHeight", BarCodeEngineWrapper.BC_FixedHeight},
+      {"BC_FixedBarsSpaces", BarCodeEngineWrapper.BC_FixedBarsSpaces},
+      {"BC_SpecialOptionIsDefault", BarCodeEngineWrapper.BC_SpecialOptionIsDefault},
+      {"BC_UseOnlyDefaults", BarCodeEngineWrapper.BC_UseOnlyDefaults},
+      {"BC_FixedHRTMask", BarCodeEngineWrapper.BC_FixedHRTMask},
+      {"BC_FixedHRTPosition", BarCodeEngineWrapper.BC_FixedHRTPosition},
+      {"BC_IgnoreAddCheckSum", BarCodeEngineWrapper.BC_IgnoreAddCheckSum},
+      {"BC_IgnoreStartStopCodabar", BarCodeEngineWrapper.BC_IgnoreStartStopCodabar},
       {"BC_SpecialBuild", 0x80000},
 
-      {"BCO_AddStartAndStopToHRT", 0x0040},
-      {"BCO_FormatHRT", 0x0080},
-      {"BCO_UPCACHKInTheMiddle", 0x0100},
-      {"BCO_UPCEHRTUseHalfFont", 0x0200},
-      {"BCO_ScanPlesseyFromLeftToRight", 0x0400},
-      {"BCO_ITF14PrintOpenRectangle", 0x0800},
-      {"BCO_DoNotUseFreeType", 0x1000},
-      {"BCO_CheckSumInText", 0x2000},
-      {"BCO_UCC128Add2Checksum", 0x10000},
-      {"BCO_DM_SET_FNC1", 0x20000 },
-      { "BCO_GET_BARS_SPACES_SCHEME", 0x40000 }
+      {"BCO_AddStartAndStopToHRT", BarCodeEngineWrapper.BCO_AddStartAndStopToHRT},
+      {"BCO_FormatHRT", BarCodeEngineWrapper.BCO_FormatHRT},
+      {"BCO_UPCACHKInTheMiddle", BarCodeEngineWrapper.BCO_UPCACHKInTheMiddle},
+      {"BCO_UPCEHRTUseHalfFont", BarCodeEngineWrapper.BCO_UPCEHRTUseHalfFont},
+      {"BCO_ScanPlesseyFromLeftToRight", BarCodeEngineWrapper.BCO_ScanPlesseyFromLeftToRight},
+      {"BCO_ITF14PrintOpenRectangle", BarCodeEngineWrapper.BCO_ITF14PrintOpenRectangle},
+      {"BCO_DoNotUseFreeType", BarCodeEngineWrapper.BCO_DoNotUseFreeType},
+      {"BCO_CheckSumInText", BarCodeEngineWrapper.BCO_CheckSumInText},
+      {"BCO_UCC128Add2Checksum", BarCodeEngineWrapper.BCO_UCC128Add2Checksum},
+      {"BCO_DM_SET_FNC1", BarCodeEngineWrapper.BCO_DM_SET_FNC1 },
+      { "BCO_GET_BARS_SPACES_SCHEME", BarCodeEngineWrapper.BCO_GET_BARS_SPACES_SCHEME }
     };
     #endregion
 

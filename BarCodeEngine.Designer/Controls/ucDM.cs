@@ -120,7 +120,7 @@ namespace BarCodeEngine.Designer.Controls
             // Setting Checked raises CheckedChanged, which disables the height editor when both
             // values match.
             chkSame1.Checked = txtModuleWidth.Value == txtModuleHeight.Value;
-            chkGS1.Checked = ((lbcd.m_mbcp.m_nOptions & 0x20000) != 0);
+            chkGS1.Checked = ((lbcd.m_mbcp.m_nOptions & BarCodeEngineWrapper.BCO_DM_SET_FNC1) != 0);
             // This runs last because setting the editors above raises their EditValueChanged
             // handlers, which show the Apply button again.
             Globals.ShowApply(btnApply, false, this);
@@ -160,12 +160,12 @@ namespace BarCodeEngine.Designer.Controls
             lbcd.m_nAlphabet = (int) leAlphabet.EditValue;
             if (chkGS1.Checked)
             {
-                lbcd.m_mbcp.m_nOptions |= 0x20000;
+                lbcd.m_mbcp.m_nOptions |= BarCodeEngineWrapper.BCO_DM_SET_FNC1;
             }
             else
             {
                 // When unchecked, the whole options word is taken from bi.m_nOptions rather than
-                // only the 0x20000 bit being cleared.
+                // only the BCO_DM_SET_FNC1 bit being cleared.
                 lbcd.m_mbcp.m_nOptions = bi.m_nOptions;
             }
             Globals.bcd.m_dm = lbcd;
@@ -198,7 +198,8 @@ namespace BarCodeEngine.Designer.Controls
             chkGS1.Checked = false;
             BindValuesToControls();
             // This commits the defaults at once, without pressing Apply. If the defaults lack bit
-            // 0x20000, ApplyChanges then replaces the options just copied with bi.m_nOptions.
+            // BCO_DM_SET_FNC1, ApplyChanges then replaces the options just copied with
+            // bi.m_nOptions.
             OnApplyPressed(EventArgs.Empty);
         }
 
