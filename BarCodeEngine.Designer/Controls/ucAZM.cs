@@ -69,8 +69,8 @@ namespace BarCodeEngine.Designer.Controls
             this.LoadSymbology();
 
             // Changes the suffix in the numeric entry fields
-            this.txtModuleWidth.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit((eMeasureTypes)this.lbcd.m_mbcp.m_nMeasureType);
-            this.txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit((eMeasureTypes)this.lbcd.m_mbcp.m_nMeasureType);
+            this.txtModuleWidth.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(this.lbcd.m_mbcp.m_nMeasureType);
+            this.txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(this.lbcd.m_mbcp.m_nMeasureType);
 
             // Calculates millimeter value of 1 dot
             decimal minValue = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MM);
@@ -104,7 +104,7 @@ namespace BarCodeEngine.Designer.Controls
             this.leSymbology.EditValue = this.lbcd.m_eHostCodeType;
 
             // Is module height twice the width?
-            this.chkSame1.Checked = new decimal(2) * this.txtModuleWidth.Value == this.txtModuleHeight.Value;
+            this.chkSame1.Checked = 2 * this.txtModuleWidth.Value == this.txtModuleHeight.Value;
 
             // Hides apply button
             Globals.ShowApply(btnApply, false, this);

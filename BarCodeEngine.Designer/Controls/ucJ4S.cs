@@ -33,7 +33,7 @@ namespace BarCodeEngine.Designer.Controls
 
 		private void BindValuesToControls()
 		{
-            this.txtBarCodeSize.Value = (decimal)this.lbcd.m_nBarCodeSize;
+            this.txtBarCodeSize.Value = this.lbcd.m_nBarCodeSize;
 			// Editors show sizes as multiples of m_nBarCodeSize, which must be nonzero or the
 			// decimal division throws.
 			this.txtBarWidth.Value = Convert.ToDecimal((decimal)this.lbcd.m_nBarWidth / ((decimal)this.lbcd.m_nBarCodeSize * 1.0m));
