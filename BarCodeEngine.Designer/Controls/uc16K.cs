@@ -96,11 +96,10 @@ namespace BarCodeEngine.Designer.Controls
 
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            // This local shadows the field; the field is reached through this.lbcd.
-            BARCODEDATA lbcd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
+            BARCODEDATA bcd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
 
             // On failure nothing changes and the current values stay.
-            if (!Globals.bce.GetDefaultParameters(ref lbcd, this.bi.m_nBarCodeID))
+            if (!Globals.bce.GetDefaultParameters(ref bcd, this.bi.m_nBarCodeID))
             {
                 MessageBox.Show(Properties.Resources.ErrorGettingBarCodeData, "",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -108,8 +107,8 @@ namespace BarCodeEngine.Designer.Controls
             }
 
             // Only the module sizes are taken from the defaults.
-            this.lbcd.m_dModuleSizeX = lbcd.m_16k.m_dModuleSizeX;
-            this.lbcd.m_dModuleSizeY = lbcd.m_16k.m_dModuleSizeY;
+            this.lbcd.m_dModuleSizeX = bcd.m_16k.m_dModuleSizeX;
+            this.lbcd.m_dModuleSizeY = bcd.m_16k.m_dModuleSizeY;
 
             BindValuesToControls();
 

@@ -340,10 +340,10 @@ namespace BarCodeEngine.Designer.Controls
         private void btnDefault_Click(object sender, EventArgs e)
         {
             // create a temporary narcode object
-            var lbcd = new Wrapper.BARCODEDATA(Wrapper.eBarCodeTypes.bct_Unknown);
+            var bcd = new Wrapper.BARCODEDATA(Wrapper.eBarCodeTypes.bct_Unknown);
 
             // get default barcode attributes
-            if (!Globals.bce.GetDefaultParameters(ref lbcd, bi.m_nBarCodeID))
+            if (!Globals.bce.GetDefaultParameters(ref bcd, bi.m_nBarCodeID))
             {
                 // notify user of an error
                 MessageBox.Show(Resources.ErrorGettingBarCodeData, @"", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -352,12 +352,12 @@ namespace BarCodeEngine.Designer.Controls
             }
 
             // copy values into the m_2w data structure
-            this.lbcd.m_2W4W.m_dBar1 = lbcd.m_2w.m_2W4W.m_dBar1;
-            this.lbcd.m_2W4W.m_dBar2 = lbcd.m_2w.m_2W4W.m_dBar2;
-            this.lbcd.m_2W4W.m_dSpace1 = lbcd.m_2w.m_2W4W.m_dSpace1;
-            this.lbcd.m_2W4W.m_dSpace2 = lbcd.m_2w.m_2W4W.m_dSpace2;
-            this.lbcd.m_dBarX = lbcd.m_2w.m_dBarX;
-            this.lbcd.m_2W4W.m_dHeight = lbcd.m_2w.m_2W4W.m_dHeight;
+            this.lbcd.m_2W4W.m_dBar1 = bcd.m_2w.m_2W4W.m_dBar1;
+            this.lbcd.m_2W4W.m_dBar2 = bcd.m_2w.m_2W4W.m_dBar2;
+            this.lbcd.m_2W4W.m_dSpace1 = bcd.m_2w.m_2W4W.m_dSpace1;
+            this.lbcd.m_2W4W.m_dSpace2 = bcd.m_2w.m_2W4W.m_dSpace2;
+            this.lbcd.m_dBarX = bcd.m_2w.m_dBarX;
+            this.lbcd.m_2W4W.m_dHeight = bcd.m_2w.m_2W4W.m_dHeight;
 
             // bind controls
             BindValuesToControls();

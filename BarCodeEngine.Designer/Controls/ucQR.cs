@@ -98,19 +98,19 @@ namespace BarCodeEngine.Designer.Controls
         {
             // The bct_Unknown type is only a starting value; GetDefaultParameters fills this
             // through ref.
-            BarCodeEngine.Wrapper.BARCODEDATA lbcd = new BarCodeEngine.Wrapper.BARCODEDATA(BarCodeEngine.Wrapper.eBarCodeTypes.bct_Unknown);
+            BarCodeEngine.Wrapper.BARCODEDATA bcd = new BarCodeEngine.Wrapper.BARCODEDATA(BarCodeEngine.Wrapper.eBarCodeTypes.bct_Unknown);
             // On failure an error is shown and neither the fields nor the controls change.
-            if (!Globals.bce.GetDefaultParameters(ref lbcd, this.bi.m_nBarCodeID))
+            if (!Globals.bce.GetDefaultParameters(ref bcd, this.bi.m_nBarCodeID))
             {
                 MessageBox.Show(Properties.Resources.ErrorGettingBarCodeData, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
-                this.lbcd.m_nModuleSize = lbcd.m_qr.m_nModuleSize;
-                this.lbcd.m_enErrCorrLevel = lbcd.m_qr.m_enErrCorrLevel;
-                this.lbcd.m_enMode = lbcd.m_qr.m_enMode;
-                this.lbcd.m_nModell = lbcd.m_qr.m_nModell;
-                this.lbcd.m_nVersion = lbcd.m_qr.m_nVersion;
+                this.lbcd.m_nModuleSize = bcd.m_qr.m_nModuleSize;
+                this.lbcd.m_enErrCorrLevel = bcd.m_qr.m_enErrCorrLevel;
+                this.lbcd.m_enMode = bcd.m_qr.m_enMode;
+                this.lbcd.m_nModell = bcd.m_qr.m_nModell;
+                this.lbcd.m_nVersion = bcd.m_qr.m_nVersion;
                 this.BindValuesToControls();
                 // Defaults take effect at once: they are written back and ApplyPressed is raised
                 // without a second click.
