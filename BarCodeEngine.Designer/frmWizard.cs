@@ -89,13 +89,13 @@ namespace BarCodeEngine.Designer
 
             // This runs while FormLoaded is still false, so selecting the stored symbology here
             // does not fire BarCodeListChanged and overwrite the loaded parameters with defaults.
-            bool res = LoadInitalBarCodeParameter();
+            bool parametersLoaded = LoadInitalBarCodeParameter();
 
             FormLoaded = true;
 
             // Defaults are fetched only when no parameters were loaded, either because there were
             // none or because reading them failed.
-            BarCodeListChanged(!res);
+            BarCodeListChanged(!parametersLoaded);
 
             LockComboBox = false;
         }

@@ -90,9 +90,9 @@ namespace BarCodeEngine.Designer.Controls
         private void btnDefault_Click(object sender, EventArgs e)
         {
             BARCODEDATA data = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
-            bool b = Globals.bce.GetDefaultParameters(ref data, bi.m_nBarCodeID);
+            bool ok = Globals.bce.GetDefaultParameters(ref data, bi.m_nBarCodeID);
             // On failure lbcd and the controls stay unchanged.
-            if (!b)
+            if (!ok)
             {
                 MessageBox.Show(Properties.Resources.ErrorGettingBarCodeData, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

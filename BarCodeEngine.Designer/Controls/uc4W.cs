@@ -267,21 +267,21 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
-            BARCODEDATA_4W temp = Globals.bcd.m_4w;
+            BARCODEDATA_4W bcd4w = Globals.bcd.m_4w;
 
-            temp.m_2W4W.m_dBar1 = Convert.ToDouble(txtBar1.Value);
-            temp.m_2W4W.m_dBar2 = Convert.ToDouble(txtBar2.Value);
-            temp.m_dBar3 = Convert.ToDouble(txtBar3.Value);
-            temp.m_dBar4 = Convert.ToDouble(txtBar4.Value);
-            temp.m_2W4W.m_dSpace1 = Convert.ToDouble(txtSpace1.Value);
-            temp.m_2W4W.m_dSpace2 = Convert.ToDouble(txtSpace2.Value);
-            temp.m_dSpace3 = Convert.ToDouble(txtSpace3.Value);
-            temp.m_dSpace4 = Convert.ToDouble(txtSpace4.Value);
-            temp.m_2W4W.m_dHeight = Convert.ToDouble(txtBarCodeHeight.Value);
+            bcd4w.m_2W4W.m_dBar1 = Convert.ToDouble(txtBar1.Value);
+            bcd4w.m_2W4W.m_dBar2 = Convert.ToDouble(txtBar2.Value);
+            bcd4w.m_dBar3 = Convert.ToDouble(txtBar3.Value);
+            bcd4w.m_dBar4 = Convert.ToDouble(txtBar4.Value);
+            bcd4w.m_2W4W.m_dSpace1 = Convert.ToDouble(txtSpace1.Value);
+            bcd4w.m_2W4W.m_dSpace2 = Convert.ToDouble(txtSpace2.Value);
+            bcd4w.m_dSpace3 = Convert.ToDouble(txtSpace3.Value);
+            bcd4w.m_dSpace4 = Convert.ToDouble(txtSpace4.Value);
+            bcd4w.m_2W4W.m_dHeight = Convert.ToDouble(txtBarCodeHeight.Value);
 
             // All nine fields are written to the local first, then stored back to Globals.bcd.m_4w
             // in one assignment. Values come from the editors, not from lbcd.
-            Globals.bcd.m_4w = temp;
+            Globals.bcd.m_4w = bcd4w;
         }
 
         protected virtual void OnApplyPressed(EventArgs e)
@@ -297,26 +297,26 @@ namespace BarCodeEngine.Designer.Controls
 
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            BARCODEDATA bsd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
+            BARCODEDATA bcd = new BARCODEDATA(eBarCodeTypes.bct_Unknown);
 
             // The engine fills this structure from the barcode ID; on failure the controls keep
             // their current values.
-            if (Globals.bce.GetDefaultParameters(ref bsd, bi.m_nBarCodeID) == false)
+            if (Globals.bce.GetDefaultParameters(ref bcd, bi.m_nBarCodeID) == false)
             {
                 MessageBox.Show(Properties.Resources.ErrorGettingBarCodeData, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 return;
             }
 
-            lbcd.m_2W4W.m_dBar1 = bsd.m_4w.m_2W4W.m_dBar1;
-            lbcd.m_2W4W.m_dBar2 = bsd.m_4w.m_2W4W.m_dBar2;
-            lbcd.m_dBar3 = bsd.m_4w.m_dBar3;
-            lbcd.m_dBar4 = bsd.m_4w.m_dBar4;
-            lbcd.m_2W4W.m_dSpace1 = bsd.m_4w.m_2W4W.m_dSpace1;
-            lbcd.m_2W4W.m_dSpace2 = bsd.m_4w.m_2W4W.m_dSpace2;
-            lbcd.m_dSpace3 = bsd.m_4w.m_dSpace3;
-            lbcd.m_dSpace4 = bsd.m_4w.m_dSpace4;
-            lbcd.m_2W4W.m_dHeight = bsd.m_4w.m_2W4W.m_dHeight;
+            lbcd.m_2W4W.m_dBar1 = bcd.m_4w.m_2W4W.m_dBar1;
+            lbcd.m_2W4W.m_dBar2 = bcd.m_4w.m_2W4W.m_dBar2;
+            lbcd.m_dBar3 = bcd.m_4w.m_dBar3;
+            lbcd.m_dBar4 = bcd.m_4w.m_dBar4;
+            lbcd.m_2W4W.m_dSpace1 = bcd.m_4w.m_2W4W.m_dSpace1;
+            lbcd.m_2W4W.m_dSpace2 = bcd.m_4w.m_2W4W.m_dSpace2;
+            lbcd.m_dSpace3 = bcd.m_4w.m_dSpace3;
+            lbcd.m_dSpace4 = bcd.m_4w.m_dSpace4;
+            lbcd.m_2W4W.m_dHeight = bcd.m_4w.m_2W4W.m_dHeight;
             BindValuesToControls();
             // Defaults are committed right away and ApplyPressed is raised, without waiting for
             // the Apply button.

@@ -51,11 +51,11 @@ namespace BarCodeEngine.Designer.Controls
                 this.txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 // Minimum and step follow the printer resolution and replace the designer's fixed
                 // values.
-                decimal d = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, lbcd.m_mbcp.m_nMeasureType);
-                this.txtModuleWidth.Properties.MinValue = d;
-                this.txtModuleWidth.Properties.Increment = d;
-                this.txtModuleHeight.Properties.MinValue = d;
-                this.txtModuleHeight.Properties.Increment = d;
+                decimal minIncrement = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, lbcd.m_mbcp.m_nMeasureType);
+                this.txtModuleWidth.Properties.MinValue = minIncrement;
+                this.txtModuleWidth.Properties.Increment = minIncrement;
+                this.txtModuleHeight.Properties.MinValue = minIncrement;
+                this.txtModuleHeight.Properties.Increment = minIncrement;
                 BindValuesToControls();
             }
         }

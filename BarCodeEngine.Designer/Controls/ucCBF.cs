@@ -126,13 +126,13 @@ namespace BarCodeEngine.Designer.Controls
             {
                 for (var y = 1; y < 15; y++)
                 {
-                    var s=new Size(x,y);
+                    var size=new Size(x,y);
                     // The padded key lines up the list, e.g. x=3, y=12 gives " 3 : 12". The Size
                     // value (3,12) is what gets stored.
-                    var k=string.Format("{0,2} : {1,2}", x, y);
-                    if (!ratio.ContainsKey(k))
+                    var key=string.Format("{0,2} : {1,2}", x, y);
+                    if (!ratio.ContainsKey(key))
                     {
-                        ratio.Add(k, s);
+                        ratio.Add(key, size);
                     }
                 }
             }
@@ -152,9 +152,9 @@ namespace BarCodeEngine.Designer.Controls
             lbcd.m_nRows = Convert.ToInt32(leRows.EditValue);
             lbcd.m_nCols = Convert.ToInt32(leCols.EditValue);
             // The ratio list stores a Size, so "Auto" comes back as (0,0).
-            var s=chkSame2.Checked ? (Size)leRatio.EditValue : Size.Empty;
-            lbcd.m_nAspectX = s.Width;
-            lbcd.m_nAspectY = s.Height;
+            var aspect=chkSame2.Checked ? (Size)leRatio.EditValue : Size.Empty;
+            lbcd.m_nAspectX = aspect.Width;
+            lbcd.m_nAspectY = aspect.Height;
             // Writes the edited values back into the shared barcode data.
             Globals.bcd.m_cf = lbcd;
         }
@@ -174,20 +174,20 @@ namespace BarCodeEngine.Designer.Controls
 
         private void btnDefault_Click(object sender, EventArgs e)
         {
-            var obj=new BARCODEDATA(eBarCodeTypes.bct_Unknown);
+            var bcd=new BARCODEDATA(eBarCodeTypes.bct_Unknown);
             // Defaults come from the engine for this barcode's ID. If that fails, the current
             // values stay untouched.
-            if (!Globals.bce.GetDefaultParameters(ref obj, bi.m_nBarCodeID))
+            if (!Globals.bce.GetDefaultParameters(ref bcd, bi.m_nBarCodeID))
             {
                 MessageBox.Show(Resources.ErrorGettingBarCodeData, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            lbcd.m_dModuleSizeX = obj.m_cf.m_dModuleSizeX;
-            lbcd.m_dModuleSizeY = obj.m_cf.m_dModuleSizeY;
-            lbcd.m_nRows = obj.m_cf.m_nRows;
-            lbcd.m_nCols = obj.m_cf.m_nCols;
-            lbcd.m_nAspectX = obj.m_cf.m_nAspectX;
-            lbcd.m_nAspectY = obj.m_cf.m_nAspectY;
+            lbcd.m_dModuleSizeX = bcd.m_cf.m_dModuleSizeX;
+            lbcd.m_dModuleSizeY = bcd.m_cf.m_dModuleSizeY;
+            lbcd.m_nRows = bcd.m_cf.m_nRows;
+            lbcd.m_nCols = bcd.m_cf.m_nCols;
+            lbcd.m_nAspectX = bcd.m_cf.m_nAspectX;
+            lbcd.m_nAspectY = bcd.m_cf.m_nAspectY;
             BindValuesToControls();
             // Defaults take effect at once, without waiting for Apply.
             OnApplyPressed(EventArgs.Empty);

@@ -154,9 +154,9 @@ namespace BarCodeEngine.Designer.Controls
             lbcd.m_mbcp = Globals.bcd.m_dm.m_mbcp; // the shared settings as they are now, not as loaded
             lbcd.m_nXDim = AppUtils.Get_pix_from_mm(txtModuleWidth.Value, lbcd.m_mbcp.m_nPrinterResolution);
             lbcd.m_nYDim = AppUtils.Get_pix_from_mm(txtModuleHeight.Value, lbcd.m_mbcp.m_nPrinterResolution);
-            Size s = (Size) leSize.EditValue;
-            lbcd.m_nSizeY = s.Width;
-            lbcd.m_nSizeX = s.Height;
+            Size size = (Size) leSize.EditValue;
+            lbcd.m_nSizeY = size.Width;
+            lbcd.m_nSizeX = size.Height;
             lbcd.m_nAlphabet = (int) leAlphabet.EditValue;
             if (chkGS1.Checked)
             {

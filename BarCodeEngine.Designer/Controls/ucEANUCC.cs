@@ -89,16 +89,16 @@ namespace BarCodeEngine.Designer.Controls
 
         public override void ApplyChanges()
         {
-            BARCODEDATA_EAN_UCC s = Globals.bcd.m_ean_ucc;
+            BARCODEDATA_EAN_UCC eanUcc = Globals.bcd.m_ean_ucc;
 
-            s.m_2W4W.m_dBar1 = Convert.ToDouble(txtModuleWidth.Value);
-            s.m_2W4W.m_dHeight = Convert.ToDouble(txtModuleHeight.Value);
+            eanUcc.m_2W4W.m_dBar1 = Convert.ToDouble(txtModuleWidth.Value);
+            eanUcc.m_2W4W.m_dHeight = Convert.ToDouble(txtModuleHeight.Value);
 
             // An empty lookup makes this cast throw, so a symbology must be selected before
             // applying.
-            s.m_eEAN_UCCType = (eEAN_UCCType)leSymbology.EditValue;
+            eanUcc.m_eEAN_UCCType = (eEAN_UCCType)leSymbology.EditValue;
 
-            Globals.bcd.m_ean_ucc = s;
+            Globals.bcd.m_ean_ucc = eanUcc;
         }
 
         protected virtual void OnApplyPressed(EventArgs e)

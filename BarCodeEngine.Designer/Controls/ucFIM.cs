@@ -27,13 +27,13 @@ namespace BarCodeEngine.Designer.Controls
                 txtBar1.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 txtSpace1.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 txtBarCodeHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
-                decimal m = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MM);
-                txtBar1.Properties.MinValue = m;
-                txtBar1.Properties.Increment = m;
-                txtSpace1.Properties.MinValue = m;
-                txtSpace1.Properties.Increment = m;
-                txtBarCodeHeight.Properties.MinValue = m;
-                txtBarCodeHeight.Properties.Increment = m;
+                decimal minIncrement = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MM);
+                txtBar1.Properties.MinValue = minIncrement;
+                txtBar1.Properties.Increment = minIncrement;
+                txtSpace1.Properties.MinValue = minIncrement;
+                txtSpace1.Properties.Increment = minIncrement;
+                txtBarCodeHeight.Properties.MinValue = minIncrement;
+                txtBarCodeHeight.Properties.Increment = minIncrement;
 
                 BindValuesToControls();
             }

@@ -101,18 +101,18 @@ namespace BarCodeEngine.Designer.Controls
             ShowAutoCtrls();
 
             //fill Font name
-            int r = Get_H(Utils.AppUtils.AsciiBytesToString(bc2w4w.m_szFontName));
+            int fontCode = Get_H(Utils.AppUtils.AsciiBytesToString(bc2w4w.m_szFontName));
             // The last digit of the code is the typeface and the hundreds digit is the style. The
             // tens digit is always 0. For "ROMAI___.TTF", Get_H gives 204, so the typeface is 4
             // and the style is 2. The casts below take these numbers as enum values directly.
-            int rr = r % 10;   //typeface
-            int rrr = r / 100;  // style
+            int typeface = fontCode % 10;
+            int style = fontCode / 100;
 
             // Setting typeface and style raises their handlers, which rewrite m_szFontName from
             // the decoded pair. The typeface handler does nothing until the style editor holds a
             // value.
-            leTypeface.EditValue = ((eFontTypeface)rr);
-            leStyle.EditValue = ((eFontStyles)rrr);
+            leTypeface.EditValue = ((eFontTypeface)typeface);
+            leStyle.EditValue = ((eFontStyles)style);
 
             // Runs after the alignment is set because the alignment handler may show the offset
             // editor even when no text is printed. This call sets the final visibility.
@@ -605,13 +605,13 @@ namespace BarCodeEngine.Designer.Controls
         /// in place. A style not listed, such as Bold, falls to the bold file. OCRB ignores the
         /// style, and an unlisted typeface keeps "COURBD.TTF".
         /// </summary>
-        private void UpdateFontName(ref byte[] byteArray, eFontTypeface A, eFontStyles C)
+        private void UpdateFontName(ref byte[] byteArray, eFontTypeface typeface, eFontStyles style)
         {
             string newName = "COURBD.TTF";
-            switch (A)
+            switch (typeface)
             {
                 case eFontTypeface.ft_Courier:
-                    switch (C)
+                    switch (style)
                     {
                         case eFontStyles.fs_Regular:
                             newName = "COUR.TTF";
@@ -629,7 +629,7 @@ namespace BarCodeEngine.Designer.Controls
                     }
                     break;
                 case eFontTypeface.ft_LetterGothic:
-                    switch (C)
+                    switch (style)
                     {
                         case eFontStyles.fs_Regular:
                             newName = "SMGOTHIC.TTF";
@@ -650,7 +650,7 @@ namespace BarCodeEngine.Designer.Controls
                     newName = "OCR-B.TTF";
                     break;
                 case eFontTypeface.ft_CG_Times:
-                    switch (C)
+                    switch (style)
                     {
                         case eFontStyles.fs_Regular:
                             newName = "ROMAN___.TTF";
@@ -668,7 +668,7 @@ namespace BarCodeEngine.Designer.Controls
                     }
                     break;
                 case eFontTypeface.ft_Univers:
-                    switch (C)
+                    switch (style)
                     {
                         case eFontStyles.fs_Regular:
                             newName = "SMUNM___.TTF";
@@ -686,7 +686,7 @@ namespace BarCodeEngine.Designer.Controls
                     }
                     break;
                 case eFontTypeface.ft_UniversCondensed:
-                    switch (C)
+                    switch (style)
                     {
                         case eFontStyles.fs_Regular:
                             newName = "SMUNCM__.TTF";

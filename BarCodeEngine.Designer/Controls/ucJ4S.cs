@@ -39,8 +39,8 @@ namespace BarCodeEngine.Designer.Controls
 			this.txtBarWidth.Value = Convert.ToDecimal((decimal)this.lbcd.m_nBarWidth / ((decimal)this.lbcd.m_nBarCodeSize * 1.0m));
 			this.txtSpaceWidth.Value = Convert.ToDecimal((decimal)this.lbcd.m_nSpaceWidth / ((decimal)this.lbcd.m_nBarCodeSize * 1.0m));
 			this.txtTimingBarHeight.Value = Convert.ToDecimal((decimal)this.lbcd.m_nTrackHeight / ((decimal)this.lbcd.m_nBarCodeSize * 1.0m));
-			int num = this.lbcd.m_nDescenderHeight + this.lbcd.m_nAscenderHeight + this.lbcd.m_nTrackHeight;
-			this.txtLongBarHeight.Value = Convert.ToDecimal((decimal)num / ((decimal)this.lbcd.m_nBarCodeSize * 1.0m));
+			int longBarHeight = this.lbcd.m_nDescenderHeight + this.lbcd.m_nAscenderHeight + this.lbcd.m_nTrackHeight;
+			this.txtLongBarHeight.Value = Convert.ToDecimal((decimal)longBarHeight / ((decimal)this.lbcd.m_nBarCodeSize * 1.0m));
 			// Setting the editors raised EditValueChanged and showed Apply; hide it again since
 			// nothing is unsaved.
 			Globals.ShowApply(this.btnApply, false, this);
@@ -89,10 +89,10 @@ namespace BarCodeEngine.Designer.Controls
 			this.lbcd.m_nBarWidth = Convert.ToInt32(this.txtBarWidth.Value * this.txtBarCodeSize.Value);
 			this.lbcd.m_nSpaceWidth = Convert.ToInt32(this.txtSpaceWidth.Value * this.txtBarCodeSize.Value);
 			this.lbcd.m_nTrackHeight = Convert.ToInt32(this.txtTimingBarHeight.Value * this.txtBarCodeSize.Value);
-			int num = Convert.ToInt32(this.txtLongBarHeight.Value * this.txtBarCodeSize.Value);
+			int longBarHeight = Convert.ToInt32(this.txtLongBarHeight.Value * this.txtBarCodeSize.Value);
 			// The long bar is track plus ascender plus descender, split evenly; integer division
 			// drops an odd unit. Size 100, long 3.50, timing 1.20: (350 - 120) / 2 = 115 each.
-			this.lbcd.m_nDescenderHeight = (num - this.lbcd.m_nTrackHeight) / 2;
+			this.lbcd.m_nDescenderHeight = (longBarHeight - this.lbcd.m_nTrackHeight) / 2;
 			this.lbcd.m_nAscenderHeight = this.lbcd.m_nDescenderHeight;
 			Globals.bcd.m_4s = this.lbcd;
 		}

@@ -180,12 +180,12 @@ namespace BarCodeEngine.Designer.Controls
             {
                 for(int j = 1; j < 10; j++)
                 {
-                    Size siz = new Size(i, j);
+                    Size size = new Size(i, j);
                     // Each number is padded to width 2, so i=2, j=5 gives " 2 :  5".
                     string key = string.Format("{0,2} : {1,2}", i,j);
                     if (!sizes.ContainsKey(key))
                     {
-                        sizes.Add(key, siz);
+                        sizes.Add(key, size);
                     }
                 }
             }
@@ -207,11 +207,11 @@ namespace BarCodeEngine.Designer.Controls
             // columns.
             lbcd.m_nRows = Convert.ToInt32(leRows.EditValue);
             lbcd.m_nColumns = Convert.ToInt32(leCols.EditValue);
-            Size s = (Size)(leRatio.EditValue);
+            Size ratio = (Size)(leRatio.EditValue);
             // Width goes back to the Y ratio and Height to the X ratio, mirroring
             // BindValuesToControls.
-            lbcd.m_nAspectRatioY = s.Width;
-            lbcd.m_nAspectRatioX = s.Height;
+            lbcd.m_nAspectRatioY = ratio.Width;
+            lbcd.m_nAspectRatioX = ratio.Height;
             lbcd.m_nECLevel = Convert.ToInt32(leECL.EditValue);
             lbcd.m_nECPercentage = Convert.ToInt32(txtECLPercentage.Value);
             lbcd.m_bTruncatePDF = chkTruncated.Checked ? 1 : 0;
