@@ -176,7 +176,7 @@ namespace TelveNix
         public bool InsertNewGroup(ref Group grp)
         {
             string sql = "INSERT INTO SHE_RightGroups (GroupName) VALUES (?)";
-            string sep = "SELECT @@IDENTITY";
+            string sqlID = "SELECT @@IDENTITY";
 
             OleDbCommand comm = new OleDbCommand();
             OleDbTransaction tran = conn.BeginTransaction();
@@ -189,7 +189,7 @@ namespace TelveNix
                 comm.Parameters.AddWithValue("@GroupName", grp.GroupName);
                 comm.ExecuteNonQuery();
                 comm.Parameters.Clear();
-                comm.CommandText = sep;
+                comm.CommandText = sqlID;
                 grp.ID = (int)comm.ExecuteScalar();
 
                 if (!InsertRightForGroup(grp.rightsIDs, grp.ID, tran))
