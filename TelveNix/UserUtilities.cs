@@ -90,14 +90,14 @@ namespace TelveNix
 
         public void FillListView(ref ListView ltv, string sFilter)
         {
-            List<ListViewItem> lvi = new List<ListViewItem>(userList.Count);
+            List<ListViewItem> lviList = new List<ListViewItem>(userList.Count);
             ltv.BeginUpdate();
             ltv.Items.Clear();
             if (sFilter == null || sFilter.Length == 0)
             {
                 foreach (User usr in userList)
                 {
-                    lvi.Add(GetUserForListView(usr));
+                    lviList.Add(GetUserForListView(usr));
                 }
             }
             else
@@ -105,10 +105,10 @@ namespace TelveNix
                 foreach (User usr in userList)
                 {
                     if (CheckFilter(usr, sFilter))
-                        lvi.Add(GetUserForListView(usr));
+                        lviList.Add(GetUserForListView(usr));
                 }
             }
-            ltv.Items.AddRange(lvi.ToArray());
+            ltv.Items.AddRange(lviList.ToArray());
             ltv.EndUpdate();
         }
 
