@@ -57,7 +57,7 @@ namespace MelriTra
 
 		public bool AddGlobalSettings(Settings.SettingItem si)
 		{
-			string delQ = "DELETE FROM SHE_Settings WHERE ID_User=-1 AND [Key]=@Key";
+			string szQ = "DELETE FROM SHE_Settings WHERE ID_User=-1 AND [Key]=@Key";
 			string insQ = "INSERT INTO SHE_Settings ([Key], sValue, nValue, ID_User) VALUES (@Key, @sValue, @nValue, -1)";
 			SqlCommand cmd = new SqlCommand();
 			SqlTransaction tr = conn.BeginTransaction();
@@ -65,12 +65,12 @@ namespace MelriTra
 			cmd.Transaction = tr;
 			try
 			{
-				cmd.CommandText = delQ;
+				cmd.CommandText = szQ;
 				cmd.Parameters.AddWithValue("@Key", si.Key ?? "");
 				cmd.ExecuteNonQuery();
 
-				delQ = insQ;
-				cmd.CommandText = delQ;
+				szQ = insQ;
+				cmd.CommandText = szQ;
 				cmd.Parameters.Clear();
 				cmd.Parameters.AddWithValue("@Key", si.Key ?? "");
 				cmd.Parameters.AddWithValue("@sValue", si.sValue ?? "");
@@ -82,7 +82,7 @@ namespace MelriTra
 			}
 			catch (Exception ex)
 			{
-				log.ExceptionLog("MelriTra", "DBSetting.cs", "AddGlobalSettings", delQ + Environment.NewLine + ex.Message, true);
+				log.ExceptionLog("MelriTra", "DBSetting.cs", "AddGlobalSettings", szQ + Environment.NewLine + ex.Message, true);
 				szError = ex.Message;
 				tr.Rollback();
 				return false;
@@ -95,7 +95,7 @@ namespace MelriTra
 
 		public bool SaveUserSettings(Dictionary<string, Settings.SettingItem> dict, int usrId)
 		{
-			string delQ = "DELETE FROM SHE_Settings WHERE ID_User=" + usrId.ToString();
+			string szQ = "DELETE FROM SHE_Settings WHERE ID_User=" + usrId.ToString();
 			string insQ = "INSERT INTO SHE_Settings ([Key], sValue, nValue, ID_User) VALUES (@Key, @sValue, @nValue, @ID_User)";
 			SqlCommand cmd = new SqlCommand();
 			SqlTransaction tr = conn.BeginTransaction();
@@ -103,13 +103,13 @@ namespace MelriTra
 			cmd.Transaction = tr;
 			try
 			{
-				cmd.CommandText = delQ;
+				cmd.CommandText = szQ;
 				cmd.ExecuteNonQuery();
 
 				foreach (Settings.SettingItem si in dict.Values)
 				{
-					delQ = insQ;
-					cmd.CommandText = delQ;
+					szQ = insQ;
+					cmd.CommandText = szQ;
 					cmd.Parameters.Clear();
 					cmd.Parameters.AddWithValue("@Key", si.Key ?? "");
 					cmd.Parameters.AddWithValue("@sValue", si.sValue ?? "");
@@ -123,7 +123,7 @@ namespace MelriTra
 			}
 			catch (Exception ex)
 			{
-				log.ExceptionLog("MelriTra", "DBSetting.cs", "SaveUserSettings", delQ + Environment.NewLine + ex.Message, true);
+				log.ExceptionLog("MelriTra", "DBSetting.cs", "SaveUserSettings", szQ + Environment.NewLine + ex.Message, true);
 				szError = ex.Message;
 				tr.Rollback();
 				return false;
@@ -391,7 +391,7 @@ namespace MelriTra
 
 		public bool AddGlobalSettings(Settings.SettingItem si)
 		{
-			string delQ = "DELETE FROM SHE_Settings WHERE ID_User=-1 AND [Key]=?";
+			string szQ = "DELETE FROM SHE_Settings WHERE ID_User=-1 AND [Key]=?";
 			string insQ = "INSERT INTO SHE_Settings ([Key], sValue, nValue, ID_User) VALUES (?, ?, ?, -1)";
 			OleDbCommand cmd = new OleDbCommand();
 			OleDbTransaction tr = conn.BeginTransaction();
@@ -399,12 +399,12 @@ namespace MelriTra
 			cmd.Transaction = tr;
 			try
 			{
-				cmd.CommandText = delQ;
+				cmd.CommandText = szQ;
 				cmd.Parameters.AddWithValue("@Key", si.Key ?? "");
 				cmd.ExecuteNonQuery();
 
-				delQ = insQ;
-				cmd.CommandText = delQ;
+				szQ = insQ;
+				cmd.CommandText = szQ;
 				cmd.Parameters.Clear();
 				cmd.Parameters.AddWithValue("@Key", si.Key ?? "");
 				cmd.Parameters.AddWithValue("@sValue", si.sValue ?? "");
@@ -416,7 +416,7 @@ namespace MelriTra
 			}
 			catch (Exception ex)
 			{
-				log.ExceptionLog("MelriTra", "OleDBSetting.cs", "AddGlobalSettings", delQ + Environment.NewLine + ex.Message, true);
+				log.ExceptionLog("MelriTra", "OleDBSetting.cs", "AddGlobalSettings", szQ + Environment.NewLine + ex.Message, true);
 				szError = ex.Message;
 				tr.Rollback();
 				return false;
@@ -429,7 +429,7 @@ namespace MelriTra
 
 		public bool SaveUserSettings(Dictionary<string, Settings.SettingItem> dict, int usrId)
 		{
-			string delQ = "DELETE FROM SHE_Settings WHERE ID_User=" + usrId.ToString();
+			string szQ = "DELETE FROM SHE_Settings WHERE ID_User=" + usrId.ToString();
 			string insQ = "INSERT INTO SHE_Settings ([Key], sValue, nValue, ID_User) VALUES (?, ?, ?, ?)";
 			OleDbCommand cmd = new OleDbCommand();
 			OleDbTransaction tr = conn.BeginTransaction();
@@ -437,13 +437,13 @@ namespace MelriTra
 			cmd.Transaction = tr;
 			try
 			{
-				cmd.CommandText = delQ;
+				cmd.CommandText = szQ;
 				cmd.ExecuteNonQuery();
 
 				foreach (Settings.SettingItem si in dict.Values)
 				{
-					delQ = insQ;
-					cmd.CommandText = delQ;
+					szQ = insQ;
+					cmd.CommandText = szQ;
 					cmd.Parameters.Clear();
 					cmd.Parameters.AddWithValue("@Key", si.Key ?? "");
 					cmd.Parameters.AddWithValue("@sValue", si.sValue ?? "");
@@ -457,7 +457,7 @@ namespace MelriTra
 			}
 			catch (Exception ex)
 			{
-				log.ExceptionLog("MelriTra", "OleDBSetting.cs", "SaveUserSettings", delQ + Environment.NewLine + ex.Message, true);
+				log.ExceptionLog("MelriTra", "OleDBSetting.cs", "SaveUserSettings", szQ + Environment.NewLine + ex.Message, true);
 				szError = ex.Message;
 				tr.Rollback();
 				return false;
