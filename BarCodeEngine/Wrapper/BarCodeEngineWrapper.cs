@@ -712,21 +712,21 @@ namespace BarCodeEngine.Wrapper
 
 			// The extra options carry only the printer resolution taken from the barcode
 			// parameters. The block is freed as soon as the native GetImage returns.
-			IntPtr ptrBCD = NewMemStruct(outputFormat);
+			IntPtr ptrOutputFormat = NewMemStruct(outputFormat);
 			// The width and height come from the barcode parameters in dots. The native call sets
 			// size to the byte count of the returned buffer.
-			IntPtr buffImage = GetImage(hBarcode, bcd.mbcp.m_nWidthInDots, bcd.mbcp.m_nHeightInDots, newOutputFormat, ptrBCD, ref size);
-			DeleteMem(ptrBCD);
+			IntPtr buffImage = GetImage(hBarcode, bcd.mbcp.m_nWidthInDots, bcd.mbcp.m_nHeightInDots, newOutputFormat, ptrOutputFormat, ref size);
+			DeleteMem(ptrOutputFormat);
 
 			if (buffImage != IntPtr.Zero)
 			{
-				byte[] arrBefore = new byte[size];
-				Marshal.Copy(buffImage, arrBefore, 0, size);
+				byte[] imageBytes = new byte[size];
+				Marshal.Copy(buffImage, imageBytes, 0, size);
 
 				// The stream is deliberately left open: GDI+ needs the stream of an Image made by
 				// FromStream for the whole lifetime of that image. A zero size gives an empty
 				// stream, on which FromStream throws.
-				MemoryStream ms = new MemoryStream(arrBefore);
+				MemoryStream ms = new MemoryStream(imageBytes);
 				ms.Seek(0, SeekOrigin.Begin);
 				return Image.FromStream(ms);
 			}
