@@ -110,8 +110,7 @@ namespace TelveNix
 
             try
             {
-                int res = (int)comm.ExecuteScalar();
-                return (res == 0 ? false : true);
+                return ((int)comm.ExecuteScalar() == 0 ? false : true);
             }
             catch (Exception ex)
             {
