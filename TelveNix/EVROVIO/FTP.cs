@@ -128,12 +128,12 @@ namespace EVROVIO
 				StreamReader reader = new StreamReader(responseStream);
 
 				//parse on the base of CRLF
-				string[] buffer = reader.ReadToEnd().Split(new string[]{"\r\n"}, StringSplitOptions.RemoveEmptyEntries);
+				string[] names = reader.ReadToEnd().Split(new string[]{"\r\n"}, StringSplitOptions.RemoveEmptyEntries);
 
 				reader.Close();
 				responseStream.Close();
 
-				return buffer;
+				return names;
 			}
 			catch(Exception ex)
 			{
