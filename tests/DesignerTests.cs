@@ -104,24 +104,33 @@ public class DesignerTests
         Assert.False(Get<SimpleButton>(panel, "btnApply").Visible);
     }
 
-    // A parameter string as the engine saves it: QR Code with the text and options given.
-    static string SavedQR(string text, int options = 0)
+    // A parameter string as the engine saves it: the symbology's defaults, changed as given.
+    static string Saved(eBarCodeIDs id, Action<BarCodeEngineWrapper, BARCODEDATA> change)
     {
         using (var bce = new BarCodeEngineWrapper())
         {
             int n;
             bce.LoadBarCodesInfo(out n);
             var bcd = new BARCODEDATA();
-            bce.GetDefaultParameters(ref bcd, eBarCodeIDs.bid_QRCode);
+            bce.GetDefaultParameters(ref bcd, id);
+            change(bce, bcd);
+            string s = "";
+            Assert.True(bce.SaveBCParametersToString(ref bcd, ref s));
+            return s;
+        }
+    }
+
+    // QR Code with the text and options given.
+    static string SavedQR(string text, int options = 0)
+    {
+        return Saved(eBarCodeIDs.bid_QRCode, (bce, bcd) =>
+        {
             if (text != null)
                 bce.SetEncodingText(ref bcd, text);
             BC_PARAMETERS bcp = bcd.mbcp;
             bcp.m_nOptions = options;
             bcd.mbcp = bcp;
-            string s = "";
-            Assert.True(bce.SaveBCParametersToString(ref bcd, ref s));
-            return s;
-        }
+        });
     }
 
     [Fact]
@@ -248,7 +257,47 @@ public class DesignerTests
             Press(panel, "btnDefault");
             Assert.Equal(0.254, Globals.bcd.m_2w.m_2W4W.m_dBar1);
             Assert.Equal(0.254m, bar1.Value);
+
+            // Wide space equal to the wide bar, and wide bars three narrow ones: both follow the narrow bar.
+            Get<CheckEdit>(panel, "chkSame2").Checked = true;
+            Get<CheckEdit>(panel, "chkKeepRatioBars").Checked = true;
+            bar1.Value = 0.3m;
+            Assert.Equal(0.9m, Get<SpinEdit>(panel, "txtBar2").Value);
+            Assert.Equal(0.9m, Get<SpinEdit>(panel, "txtSpace2").Value);
         });
+    }
+
+    [Fact]
+    public void SizeEditorsStepByOnePrinterDotInTheSavedUnit()
+    {
+        decimal dot = 72m / 300; // one dot at 300 dpi, in points
+        foreach (var c in new[] { Tuple.Create(eBarCodeIDs.bid_Code39, "tab2W", "uc2W1", "txtBar1"),
+            Tuple.Create(eBarCodeIDs.bid_Code49, "tabCode49", "uc491", "txtModuleHeight"),
+            Tuple.Create(eBarCodeIDs.bid_AztecMesas, "tabAZM", "ucAZM1", "txtModuleWidth"),
+            Tuple.Create(eBarCodeIDs.bid_DotCodeA, "tabDA", "ucDA1", "txtModuleWidth"),
+            Tuple.Create(eBarCodeIDs.bid_EAN_UCC, "tabEANUCC", "ucEANUCC1", "txtModuleHeight"),
+            Tuple.Create(eBarCodeIDs.bid_FIM, "tabFIM", "ucFIM1", "txtBar1"),
+            Tuple.Create(eBarCodeIDs.bid_GridMatrix, "tabGM", "ucGM1", "txtModuleWidth"),
+            Tuple.Create(eBarCodeIDs.bid_MPDF, "tabMPDF", "ucMPDF1", "txtModuleWidth"),
+            Tuple.Create(eBarCodeIDs.bid_RSS, "tabRSS", "ucRSS1", "txtBarCodeHeight"),
+            Tuple.Create(eBarCodeIDs.bid_SuperCode, "tabSC", "ucSC1", "txtModuleWidth") })
+        {
+            WithDialog(f =>
+            {
+                var spin = Get<SpinEdit>(Panel(f, c.Item2, c.Item3), c.Item4);
+                decimal value = spin.Value;
+                spin.UpButton();
+                // Code 49's bar height counts whole modules, from 8 on.
+                Assert.Equal(value + (c.Item1 == eBarCodeIDs.bid_Code49 ? 1 : dot), spin.Value);
+                spin.Value = 0;
+                Assert.Equal(c.Item1 == eBarCodeIDs.bid_Code49 ? 8 : dot, spin.Value);
+            }, Saved(c.Item1, (bce, bcd) =>
+            {
+                BC_PARAMETERS bcp = bcd.mbcp;
+                bcp.m_nMeasureType = eMeasureTypes.mt_POINTS;
+                bcd.mbcp = bcp;
+            }));
+        }
     }
 
     [Fact]
@@ -346,6 +395,21 @@ public class DesignerTests
             Press(panel, "btnDefault");
             Assert.Equal(engine, Globals.bcd.m_4s.m_nBarWidth);
         });
+
+        // Postnet: the pitch is applied, and the saved space stays.
+        WithDialog(f =>
+        {
+            var panel = Panel(f, "tabPN", "usPN1");
+            Get<SpinEdit>(panel, "txtBarPitch").Value = 20;
+            Press(panel, "btnApply");
+            Assert.Equal(20, Globals.bcd.m_pn.m_nBarPitch);
+            Assert.Equal(0.5, Globals.bcd.m_pn.m_dSpace1);
+        }, Saved(eBarCodeIDs.bid_Postnet5, (bce, bcd) =>
+        {
+            BARCODEDATA_PN pn = bcd.m_pn;
+            pn.m_dSpace1 = 0.5;
+            bcd.m_pn = pn;
+        }));
     }
 
     [Fact]

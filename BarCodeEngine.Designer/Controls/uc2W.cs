@@ -56,9 +56,9 @@ namespace BarCodeEngine.Designer.Controls
                                                                          GlobalConsts.GetUnit(
                                                                              lbcd.m_mbcp.m_nMeasureType);
 
-                // all data is in inches, so max. resolution should be better of inch
+                // all data is in the displayed unit, so the step is one printer dot in it
                 Decimal increment = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution,
-                                                                 Wrapper.eMeasureTypes.mt_INCHES);
+                                                                 lbcd.m_mbcp.m_nMeasureType);
                 // txtBarX is left out here, so it keeps the range set per barcode ID in
                 // BindValuesToControls.
                 txtBar1.Properties.MinValue = increment;
@@ -257,19 +257,19 @@ namespace BarCodeEngine.Designer.Controls
             }
             LockCalculation = true;
 
-            // Same-width copies run before the ratio steps. That way the 3x space rule works from
-            // the updated txtSpace1.
+            // Each copy runs after the step that sets its source. That way the wide space copies
+            // the updated txtBar2, and the 3x space rule works from the updated txtSpace1.
             if (chkSame1.Checked)
             {
                 txtSpace1.Value = txtBar1.Value;
             }
-            if (chkSame2.Checked)
-            {
-                txtSpace2.Value = txtBar2.Value;
-            }
             if (chkKeepRatioBars.Checked)
             {
                 txtBar2.Value = 3*txtBar1.Value;
+            }
+            if (chkSame2.Checked)
+            {
+                txtSpace2.Value = txtBar2.Value;
             }
             if (chkKeepRatioSpaces.Checked)
             {

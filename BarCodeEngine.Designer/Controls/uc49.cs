@@ -42,13 +42,11 @@ namespace BarCodeEngine.Designer.Controls
 
                 this.txtModuleWidth.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 // The step is the minimum increment in dots at the printer resolution, and it
-                // replaces the designer's minimum and increment for both editors.
+                // replaces the designer's minimum and increment for the width. The height keeps
+                // the designer's whole modules from 8 on.
                 decimal inc = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_DOTS);
                 this.txtModuleWidth.Properties.MinValue = inc;
                 this.txtModuleWidth.Properties.Increment = inc;
-
-                this.txtModuleHeight.Properties.MinValue = inc;
-                this.txtModuleHeight.Properties.Increment = inc;
 
                 BindValuesToControls();
             }

@@ -72,8 +72,8 @@ namespace BarCodeEngine.Designer.Controls
             this.txtModuleWidth.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(this.lbcd.m_mbcp.m_nMeasureType);
             this.txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(this.lbcd.m_mbcp.m_nMeasureType);
 
-            // Calculates millimeter value of 1 dot
-            decimal minValue = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MM);
+            // Calculates the value of 1 dot in the displayed unit
+            decimal minValue = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, this.lbcd.m_mbcp.m_nMeasureType);
 
             // Sets min/max constraints
             this.txtModuleWidth.Properties.MinValue = minValue;

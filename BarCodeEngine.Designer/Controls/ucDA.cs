@@ -36,7 +36,7 @@ namespace BarCodeEngine.Designer.Controls
 				this.txtModuleHeight.Properties.DisplayFormat.FormatString   = "{0:0.000} " + GlobalConsts.GetUnit(this.lbcd.m_mbcp.m_nMeasureType);
 
 				// Min increment
-				decimal decMinVal       = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, BarCodeEngine.Wrapper.eMeasureTypes.mt_INCHES);
+				decimal decMinVal       = GlobalConsts.GetMinIncrement(this.lbcd.m_mbcp.m_nPrinterResolution, this.lbcd.m_mbcp.m_nMeasureType);
 				this.txtModuleWidth.Properties.MinValue     = decMinVal;
 				this.txtModuleWidth.Properties.Increment    = decMinVal;
 				this.txtModuleHeight.Properties.MinValue    = decMinVal;

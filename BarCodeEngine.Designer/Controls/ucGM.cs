@@ -85,7 +85,7 @@ namespace BarCodeEngine.Designer.Controls
                 txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 // The minimum and step are both the smallest increment for the printer resolution.
                 // They are set before the values are bound.
-                decimal minIncrement = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_INCHES);
+                decimal minIncrement = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, lbcd.m_mbcp.m_nMeasureType);
                 txtModuleWidth.Properties.MinValue = minIncrement;
                 txtModuleWidth.Properties.Increment = minIncrement;
                 txtModuleHeight.Properties.MinValue = minIncrement;

@@ -55,7 +55,7 @@ namespace BarCodeEngine.Designer.Controls
 
                 // The lower bound and the spin step share one value, so the spinner moves in whole
                 // steps and never drops below one step.
-                decimal minIncrement = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_MM);
+                decimal minIncrement = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, lbcd.m_mbcp.m_nMeasureType);
                 txtModuleWidth.Properties.MinValue = minIncrement;
                 txtModuleWidth.Properties.Increment = minIncrement;
                 txtModuleHeight.Properties.MinValue = minIncrement;

@@ -44,9 +44,6 @@ namespace BarCodeEngine.Designer.Controls {
 
         public override void ApplyChanges() {
             lbcd.m_mbcp = Globals.bcd.m_pn.m_mbcp; // the shared settings as they are now, not as loaded
-            // m_dSpace1 is reset to 0 on every apply, even right after Default has copied the
-            // engine's value.
-            lbcd.m_dSpace1 = 0;
             // The spin editor allows only whole values from 20 to 24, so this conversion never
             // rounds.
             lbcd.m_nBarPitch = Convert.ToInt32(txtBarPitch.Value);

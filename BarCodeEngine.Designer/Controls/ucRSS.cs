@@ -48,7 +48,7 @@ namespace BarCodeEngine.Designer.Controls {
 
                 // The smallest step comes from the printer resolution. It becomes both the minimum
                 // and the increment for width and height.
-                decimal min = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, eMeasureTypes.mt_INCHES);
+                decimal min = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, lbcd.m_mbcp.m_nMeasureType);
                 txtModuleWidth.Properties.MinValue = min;
                 txtModuleWidth.Properties.Increment = min;
                 txtBarCodeHeight.Properties.MinValue = min;

@@ -39,9 +39,8 @@ namespace BarCodeEngine.Designer.Controls
 
                 txtModuleWidth.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
                 txtModuleHeight.Properties.DisplayFormat.FormatString = "{0:0.000} " + GlobalConsts.GetUnit(lbcd.m_mbcp.m_nMeasureType);
-                // Minimum and step size come from the printer resolution and are computed in
-                // inches, whatever unit is displayed.
-                decimal minValue = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, Wrapper.eMeasureTypes.mt_INCHES);
+                // Minimum and step size come from the printer resolution, in the displayed unit.
+                decimal minValue = GlobalConsts.GetMinIncrement(lbcd.m_mbcp.m_nPrinterResolution, lbcd.m_mbcp.m_nMeasureType);
                 txtModuleWidth.Properties.MinValue = minValue;
                 txtModuleWidth.Properties.Increment = minValue;
                 txtModuleHeight.Properties.MinValue = minValue;
