@@ -862,8 +862,9 @@ namespace BarCodeEngine.Wrapper
 			if (bcd.mbcp.m_nBarCodeType == eBarCodeTypes.bct_Unknown)
 				throw new Exception(BarCodeEngineExceptions.BarcodeTypeException.ToString());
 
-			// bid_OCE is read with the same ANSI code page its SetEncodingText branch uses. The QR
-			// family reads back the 16-bit units, and every other ID is read as UTF-8.
+			// bid_OCE, like every ID that SetEncodingText writes in the ANSI code page, is read
+			// with that code page. The QR family reads back the 16-bit units, and the IDs written
+			// as UTF-8 are read as UTF-8.
 			switch (bcd.mbcp.m_nBarCodeID)
 			{
 				case eBarCodeIDs.bid_OCE:
@@ -876,8 +877,20 @@ namespace BarCodeEngine.Wrapper
 					return System.Text.Encoding.GetEncoding("utf-16BE").GetString(bcd.mbcp.m_szText, 0, bcd.mbcp.m_nTextLength);
                     
 					
-				default:
+				case eBarCodeIDs.bid_PDF:
+				case eBarCodeIDs.bid_PDF_HPM:
+				case eBarCodeIDs.bid_MPDF:
+				case eBarCodeIDs.bid_DM:
+				case eBarCodeIDs.bid_DMOL:
+				case eBarCodeIDs.bid_MX:
+				case eBarCodeIDs.bid_MX_HPM:
+				case eBarCodeIDs.bid_Aztec:
+				case eBarCodeIDs.bid_AztecMesas:
+				case eBarCodeIDs.bid_SuperCode:
 					return System.Text.Encoding.UTF8.GetString(bcd.mbcp.m_szText, 0, bcd.mbcp.m_nTextLength);
+
+				default:
+					return System.Text.Encoding.Default.GetString(bcd.mbcp.m_szText, 0, bcd.mbcp.m_nTextLength);
 
 			}
 		}

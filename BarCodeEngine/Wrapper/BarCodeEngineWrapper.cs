@@ -929,9 +929,10 @@ namespace BarCodeEngine.Wrapper
 				throw new Exception(BarCodeEngineExceptions.BarcodeTypeException.ToString());
 			}
 			// The decoding per ID follows the byte layout written into m_szText, and m_nTextLength
-			// bounds how many bytes are read. OCE reads the ANSI code page, QR Code, Swiss QR Code
-			// and Grid Matrix read the UTF-8 byte in each 16-bit unit, and every other type reads
-			// UTF-8.
+			// bounds how many bytes are read. QR Code, Swiss QR Code and Grid Matrix read the
+			// UTF-8 byte in each 16-bit unit, the two-dimensional types that SetEncodingText
+			// writes as UTF-8 read UTF-8, and every other type, OCE among them, reads the ANSI
+			// code page.
 			switch (bcd.mbcp.m_nBarCodeID)
 			{
 				case eBarCodeIDs.bid_OCE:
@@ -942,8 +943,19 @@ namespace BarCodeEngine.Wrapper
 					byte[] units = bcd.mbcp.m_szText, utf8 = new byte[bcd.mbcp.m_nTextLength / 2];
 					for (int i = 0; i < utf8.Length; i++) utf8[i] = units[2 * i + 1];
 					return System.Text.UTF8Encoding.UTF8.GetString(utf8);
-				default:
+				case eBarCodeIDs.bid_PDF:
+				case eBarCodeIDs.bid_PDF_HPM:
+				case eBarCodeIDs.bid_MPDF:
+				case eBarCodeIDs.bid_DM:
+				case eBarCodeIDs.bid_DMOL:
+				case eBarCodeIDs.bid_MX:
+				case eBarCodeIDs.bid_MX_HPM:
+				case eBarCodeIDs.bid_Aztec:
+				case eBarCodeIDs.bid_AztecMesas:
+				case eBarCodeIDs.bid_SuperCode:
 					return System.Text.UTF8Encoding.UTF8.GetString(bcd.mbcp.m_szText, 0, bcd.mbcp.m_nTextLength);
+				default:
+					return System.Text.Encoding.Default.GetString(bcd.mbcp.m_szText, 0, bcd.mbcp.m_nTextLength);
 			}
 
 		}
